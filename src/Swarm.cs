@@ -1,0 +1,639 @@
+/*
+ * Runs the play scene. Awake and Start set up the managers, the stage, the selection line and a
+ * random skybox. PlayStart then flies the camera in, and its iTween callback OnDirectFinished
+ * unlocks input. Update reads the primary pointer as press, hold and release: a press picks a
+ * planet or item, a hold over other planets builds a polyline, and a release sends ships, fires a
+ * missile or readies ships. PickObj, TargetObj, LineCount, PlanetIdxForLine and TargetIndicator
+ * carry one gesture across frames.
+ */
+using UnityEngine;
+
+public class Swarm : MonoBehaviour
+{
+	/// <summary>
+	/// Moved by the fly-in tween and by drag panning, and kept inside the MinX..MaxX and MinZ..MaxZ
+	/// box while panning.
+	/// </summary>
+	[SerializeField] Camera 	CameraWorld = null;
+	/// <summary>
+	/// Used only when exactly seven materials are assigned; any other length leaves the scene's
+	/// skybox unchanged.
+	/// </summary>
+	[SerializeField] Material[]	SkyBoxes = null;
+	
+	LineRenderer 		Line = null;
+	GameObject 			PickObj = null;
+	GameObject 			TargetObj = null;
+	bool 				StartFlag = false;
+	/// <summary>
+	/// Number of vertices in Line. Slot LineCount - 1 of PlanetIdxForLine holds the planet for the
+	/// newest vertex.
+	/// </summary>
+	int 				LineCount = 0;
+	/// <summary>
+	/// Planet index per line vertex, with -1 meaning empty. It has 20 slots, reset on Start and on
+	/// every release.
+	/// </summary>
+	int[] 				PlanetIdxForLine;
+	bool 				Pressed = false;
+	/// <summary>
+	/// Index of the enemy planet that currently ends the line, or -1 when the line ends on one of
+	/// the player's planets.
+	/// </summary>
+	int 				TargetIndicator = -1;
+	
+	Vector3 			PrevPos = Vector3.zero;
+	
+	int 	MinX = 10, MaxX = 35;
+	int 	MinZ = 10, MaxZ = 45;
+	int 	TestSkyIdx;
+
+	void Awake()
+	{	
+		// Keeps one persistent helper object by looking it up by name and creating it from the
+		// prefab only when none exists, so reloading the scene does not stack copies.
+		var ScriptDontDestroy = GameObject.Find("ScriptDontDestroy");
+		
+		if( ScriptDontDestroy == null )
+		{
+			var inst = GameObject.Instantiate(UtilsUnity.LoadPrefab("Prefabs/ScriptDontDestroy")) as GameObject;
+			inst.name = "ScriptDontDestroy";
+		}
+		
+		QualitySettings.vSyncCount = 0;
+		Application.targetFrameRate = 60;
+		Screen.SetResolution( 720, 1280, true );
+		
+		// Saved user info is loaded only when stageidx is 0.
+		if( User.stageidx == 0 ) 
+		{
+			User.LoadInfo();
+		}
+		
+		// Ship counters are zeroed here, before the managers initialise, so each play starts from
+		// zero.
+		User.ShipCount = 0;
+		User.ShipRemoveCount = 0;
+		User.FlyShipCount = 0;
+		
+		Singleton<StageMgr>.Inst.Init();
+		Singleton<EffectHandler>.Inst.Init();
+	}	
+	
+	void Start() 
+	{	
+		// A negative stageidx skips all setup, so StartFlag stays false and Update ignores input
+		// for the whole scene.
+		if( User.stageidx < 0 )
+		{
+			Debug.Log("User.stageidx Invalid");
+			return;
+		}
+		
+		if( User.ADScript != null )
+		{
+			// The interstitial is shown once, and EnableAD is cleared so the next scene does not
+			// show it again unless something sets it back.
+			if( User.EnableAD == true )
+			{
+				User.ADScript.ShowInterstitial();
+				User.EnableAD = false;
+			}
+		}
+		
+		PlanetIdxForLine = new int[20];
+		for( int i = 0; i < 20; i++ )
+		{
+			PlanetIdxForLine[i] = -1;
+		}		
+		
+		Singleton<StageMgr>.Inst.LoadStage();
+		
+		Line = (GameObject.Instantiate(UtilsUnity.LoadPrefab("Prefabs/Line")) as GameObject).GetComponent<LineRenderer>();
+		
+		if( SkyBoxes != null )
+		{
+			if( SkyBoxes.Length == 7 )
+			{
+				// Random.Range with int bounds excludes the maximum, so this yields 0..6, a valid
+				// index into the seven skyboxes.
+				TestSkyIdx = Random.Range( 0, 7 );
+				RenderSettings.skybox = SkyBoxes[TestSkyIdx];
+			}
+		}
+		
+		PlayStart();
+		// The start time is taken when the fly-in begins, not when it finishes.
+		Singleton<StageMgr>.Inst.starttime = Time.time;
+		
+		MonoSingleton<SoundMgr>.Inst.StopBGMAll();
+		MonoSingleton<SoundMgr>.Inst.PlayBGM( BackGroundMusic.Basic, true );
+	}
+	
+	void OnDestroy()
+	{
+
+	}
+	
+	void Update() 
+	{
+		// Input stays locked until the fly-in tween calls OnDirectFinished.
+		if( ! StartFlag ) return;
+		if( MonoSingleton<MsgBoxMgr>.Inst.enable ) return;
+		
+		if( Input.GetKeyDown(KeyCode.Escape) && ! MonoSingleton<MsgBoxMgr>.Inst.enable )
+		{
+			MonoSingleton<MsgBoxMgr>.Inst.ExecuteMsg( MsgBoxType.Finish );
+		}
+				
+		if( Input.GetMouseButtonDown(0) )
+		{
+			Ray ray = Camera.main.ScreenPointToRay( Input.mousePosition );
+			
+			if( PickObj != null )
+			{
+				if( PickObj.CompareTag("Planet") )
+				{
+					// The previously picked planet goes back to the normal shader before a new
+					// pick replaces it.
+					PickObj.transform.renderer.material.shader = Shader.Find(MonoSingleton<PlanetMgr>.Inst.ShaderNormal);
+				}
+			}
+						
+			RaycastHit hit;
+			if( Physics.Raycast(ray, out hit, 100) )
+			{
+				if( hit.collider.gameObject == null ) return;
+				
+				PickObj = hit.collider.gameObject;
+				
+				if( PickObj.CompareTag("Planet") )
+				{
+					var Planet = PickObj.GetComponent<Planet>();
+					
+					// In TouchPlanet stages a tap only wakes planets: the first tap raises planet
+					// 1 from level 0, the next raises planet 0. Each returns before any selection,
+					// so no line is started. Planet 1 gets at least half its maximum capacity, and
+					// planet 0 anything from zero.
+					if( Singleton<StageMgr>.Inst.type == StageType.TouchPlanet )
+					{
+						var LeftPlanet = MonoSingleton<PlanetMgr>.Inst.GetPlanets()[1];
+						if( LeftPlanet != null && LeftPlanet.level == 0 )
+						{
+							LeftPlanet.level = 1;	
+							LeftPlanet.curcapacity = UnityEngine.Random.Range(LeftPlanet.maxcapacity/2, LeftPlanet.maxcapacity);
+							MonoSingleton<ActionMgr>.Inst.ProcessAction(ActionType.MouseDownPlanet);
+							return;
+						}
+						
+						var RightPlanet = MonoSingleton<PlanetMgr>.Inst.GetPlanets()[0];
+						if( RightPlanet != null && RightPlanet.level == 0 )
+						{
+							RightPlanet.level = 1;
+							RightPlanet.curcapacity = UnityEngine.Random.Range(0, RightPlanet.maxcapacity);
+							MonoSingleton<ActionMgr>.Inst.ProcessAction(ActionType.MouseDownPlanet);
+							return;
+						}
+					}
+					
+					PickObj.transform.renderer.material.shader = Shader.Find(MonoSingleton<PlanetMgr>.Inst.ShaderSelect);
+							
+					// The picked planet becomes the first line vertex, and its index is stored in
+					// that vertex's slot.
+					LineUpdate( PickObj.transform.position );
+					PlanetIdxForLine[LineCount - 1] = Planet.index;
+					
+					MonoSingleton<ActionMgr>.Inst.ProcessAction(ActionType.MouseDownPlanet);
+				}
+				else if( PickObj.CompareTag("Ship") )
+				{
+					
+				}
+				else if( PickObj.CompareTag("Item") )
+				{
+					MonoSingleton<ActionMgr>.Inst.ProcessAction(ActionType.MouseDownItem);
+				}
+			} 
+			
+			// A press that hits nothing while no pick is held starts a camera pan instead of a
+			// selection.
+			if( PickObj == null )
+			{
+				Pressed = true;
+				PrevPos = Input.mousePosition;
+			}
+		}
+		else if( Input.GetMouseButton(0) )
+		{
+			if( PickObj != null )
+			{
+				Ray ray = Camera.main.ScreenPointToRay( Input.mousePosition );
+
+				RaycastHit hit;
+				if( Physics.Raycast(ray, out hit, 100) )
+				{				
+					if( hit.collider.gameObject == null ) return;
+					// Hovering over the picked object itself changes nothing.
+					if( PickObj == hit.collider.gameObject ) return;
+					
+					if( hit.collider.CompareTag("Planet") )
+					{				
+						Planet TargetPlanet = hit.collider.gameObject.GetComponent<Planet>();
+						if( TargetPlanet != null )
+						{
+							MultiPlanetOneTarget( TargetPlanet );
+							
+							// Highlights are rebuilt from scratch each time: all shaders are
+							// reset, then every planet in the line and the enemy target are
+							// selected again.
+							MonoSingleton<PlanetMgr>.Inst.ResetShader();
+							MonoSingleton<ItemMgr>.Inst.ResetShader();
+							
+							Planet p = null;
+							for( int i = 0; i < LineCount; i++ )
+							{
+								p = MonoSingleton<PlanetMgr>.Inst.GetPlanetByIdx( PlanetIdxForLine[i] );
+								if( p != null )
+								{
+									p.transform.renderer.material.shader = Shader.Find(MonoSingleton<PlanetMgr>.Inst.ShaderSelect);	
+								}
+							}				
+							
+							p = MonoSingleton<PlanetMgr>.Inst.GetPlanetByIdx(TargetIndicator);
+							if( p != null ) p.transform.renderer.material.shader = Shader.Find(MonoSingleton<PlanetMgr>.Inst.ShaderSelect);
+							
+						}
+						
+					}
+					else if( hit.collider.CompareTag("Item") )
+					{
+						Item TargetItem = hit.collider.gameObject.GetComponent<Item>();
+						if( TargetItem != null )
+						{			
+							MonoSingleton<PlanetMgr>.Inst.ResetShader();
+							MonoSingleton<ItemMgr>.Inst.ResetShader();
+							
+							TargetItem.transform.renderer.material.shader = Shader.Find(MonoSingleton<ItemMgr>.Inst.ShaderSelect);
+							
+							// An item replaces any planet line with a single segment from the pick
+							// to the item.
+							LineCount = 2;
+							Line.SetVertexCount( LineCount );			
+							Line.SetPosition( 0, PickObj.transform.position);
+							Line.SetPosition( 1, TargetItem.transform.position);
+						}
+					}
+				}
+			}
+			else if( Pressed )
+			{
+				// Every component is assigned again below, so the pan uses only those three
+				// assignments. Vertical drag moves x and horizontal drag moves z, scaled by frame
+				// time. For example, a 100-pixel upward drag at 0.016 s moves x by -1.6, and the
+				// result is clamped, so the camera never leaves x 10..35 or z 10..45.
+				Vector3 newpos = PrevPos - Input.mousePosition;
+				newpos.x = (PrevPos.y - Input.mousePosition.y) *  Time.deltaTime;
+				newpos.y = 0.0f;
+				newpos.z = (Input.mousePosition.x - PrevPos.x) *  Time.deltaTime;
+				newpos += CameraWorld.transform.localPosition;
+				
+				newpos.x = Mathf.Max(MinX, Mathf.Min(MaxX, newpos.x));
+				newpos.z = Mathf.Max(MinZ, Mathf.Min(MaxZ, newpos.z));
+				
+				CameraWorld.transform.localPosition = newpos; 
+				PrevPos = Input.mousePosition;
+			}
+		}
+		else if( Input.GetMouseButtonUp(0) )
+		{
+			// The release clears all highlights, the line and the index slots before it decides
+			// the action. A new gesture therefore always starts from an empty line.
+			MonoSingleton<ItemMgr>.Inst.ResetShader();
+			MonoSingleton<PlanetMgr>.Inst.ResetShader();
+			TargetIndicator = -1;
+			LineCount = 0;
+			Line.SetVertexCount(LineCount);
+			
+			for( int i = 0; i < 20; i++ )
+			{
+				PlanetIdxForLine[i] = -1;
+			}
+			
+			Pressed = false;
+			
+			Ray ray = Camera.main.ScreenPointToRay( Input.mousePosition );
+
+			RaycastHit hit;
+			if( Physics.Raycast(ray, out hit, 100) )
+			{
+				if( hit.collider.gameObject == null ) return;
+				
+				if( PickObj != null )
+				{
+					if( PickObj == hit.collider.gameObject )
+					{
+						if( PickObj.CompareTag("Planet") )
+						{
+							Planet SrcPlanet = PickObj.GetComponent<Planet>();
+							// Releasing on the player's own planet readies ships there. Releasing
+							// on any other planet sends the ready ships of all the player's
+							// planets to it.
+							if( SrcPlanet.owner == PlanetOwner.My )
+							{
+								SrcPlanet.UpdateReadyShip();
+							}
+							else
+							{
+								TargetObj = hit.collider.gameObject;
+								MoveShips();
+							}
+							
+							MonoSingleton<ActionMgr>.Inst.ProcessAction(ActionType.MouseUpPlanet);
+							PickObj = null;
+						}
+						else if( PickObj.CompareTag("Item") )
+						{
+							TargetObj = hit.collider.gameObject;
+							
+							MonoSingleton<ActionMgr>.Inst.ProcessAction(ActionType.MouseUpItem);
+							MoveShips();
+						
+							PickObj = null;
+						}
+					}
+					else
+					{
+						TargetObj = hit.collider.gameObject;
+						
+						if( PickObj.CompareTag("Planet") && TargetObj.CompareTag("Planet") )
+						{
+							Planet SrcPlanet = PickObj.GetComponent<Planet>();
+							Planet DstPlanet = TargetObj.GetComponent<Planet>();
+							
+							// Dragging from the player's planet to a planet it does not own fires
+							// a missile while the player has any, and uses one up.
+							if( SrcPlanet.owner == PlanetOwner.My && DstPlanet.owner != PlanetOwner.My )
+							{
+								if( Singleton<StageMgr>.Inst.GetCurPlayerInfo(PlanetOwner.My).missile > 0 )
+								{
+									MonoSingleton<ParticleMgr>.Inst.Execute(EffectType.Missile, SrcPlanet.owner, SrcPlanet.transform.position, DstPlanet.transform.position, Vector3.zero, EffectOffsetType.None);
+									Singleton<StageMgr>.Inst.RemoveCurPlayerInfo(PlanetOwner.My, ItemType.Missile);
+								}
+								else
+								{
+									PickObj = null;
+									TargetObj = null;
+								}
+							}
+							else if( SrcPlanet.owner == PlanetOwner.My && DstPlanet.owner == PlanetOwner.My )
+							{
+								// Between two of the player's planets, only the source planet's
+								// ready ships move.
+								MoveShips(SrcPlanet, DstPlanet);
+								
+								PickObj = null;
+								TargetObj = null;
+							}
+
+							MonoSingleton<ActionMgr>.Inst.ProcessAction(ActionType.MouseUpPlanet);
+						}
+						else if( TargetObj.CompareTag("Item") )
+						{
+							MonoSingleton<ActionMgr>.Inst.ProcessAction(ActionType.MouseUpItem);
+						}
+					}
+				}
+			}
+			else
+			{
+				PickObj = null;
+				TargetObj = null;
+			}
+		}
+	}
+
+	void OnApplicationQuit()
+	{
+
+	}
+	
+	void OnApplicationPause()
+	{
+
+	}
+	
+	void OnApplicationFocus(bool focusStatus) 
+	{
+		if(true == focusStatus)
+		{
+			if( ! MonoSingleton<SoundMgr>.Inst.bgmonoff )
+			{
+				MonoSingleton<SoundMgr>.Inst.StopBGMAll();
+			}
+			else
+			{
+				MonoSingleton<SoundMgr>.Inst.SoundOn( MonoSingleton<SoundMgr>.Inst.bgmonoff );
+			}
+			
+			if( ! MonoSingleton<SoundMgr>.Inst.seonoff )
+			{
+				MonoSingleton<SoundMgr>.Inst.StopSEAll();
+			}
+		}
+	}		
+	
+	public void OnClickedSkyBoxes()
+	{
+		if( SkyBoxes == null ) return;
+		if( SkyBoxes.Length != 7 ) return;
+		
+		RenderSettings.skybox = SkyBoxes[TestSkyIdx++];
+		if( TestSkyIdx > 6 ) TestSkyIdx = 0;
+	}
+	
+	public void OnDirectFinished()
+	{
+		StartFlag = true;
+	}
+	
+	public void OnClickedBack()
+	{
+		Application.LoadLevel("FrontEnd");
+	}
+
+	void MoveShips()
+	{
+		// Both ends must still be set, because some release paths clear them before this call.
+		if( PickObj == null || TargetObj == null) return;
+		
+		for( var i = 0; i < MonoSingleton<PlanetMgr>.Inst.GetPlanets().Count; i++ )
+		{
+			var Planet = MonoSingleton<PlanetMgr>.Inst.GetPlanets()[i];
+			// Every planet the player owns sends its ready ships, not just the picked one. A
+			// planet with curcapacity 30 and readyship 12 ends at 18 and 0.
+			if( Planet.owner == PlanetOwner.My )
+			{
+				if( TargetObj.CompareTag("Planet") )
+				{
+					Planet TargetPlanet = TargetObj.GetComponent<Planet>();
+					
+					MonoSingleton<ShipMgr>.Inst.MoveShips( Planet.readyship, Planet, TargetObj.transform.position, TargetPlanet.index );
+				}
+				else if( TargetObj.CompareTag("Item") )
+				{
+					// Item targets pass 255 in place of a planet index.
+					MonoSingleton<ShipMgr>.Inst.MoveShips( Planet.readyship, Planet, TargetObj.transform.position, 255 );
+				}
+				
+				Planet.curcapacity -= Planet.readyship;
+				Planet.readyship = 0;
+			}
+		}
+		
+		// Both ends return to PlanetMgr's normal shader, even when the target is an item.
+		PickObj.transform.renderer.material.shader = Shader.Find(MonoSingleton<PlanetMgr>.Inst.ShaderNormal);
+		TargetObj.transform.renderer.material.shader = Shader.Find(MonoSingleton<PlanetMgr>.Inst.ShaderNormal);
+		PickObj = null;
+		TargetObj = null;
+	}
+	
+	void MoveShips( Planet StartP, Planet EndP )
+	{
+		// With no ready ships it returns early and leaves PickObj and TargetObj set.
+		if( StartP.readyship <= 0 ) return;
+		
+		// Ships are aimed at TargetObj's position, which the caller set to EndP's object.
+		MonoSingleton<ShipMgr>.Inst.MoveShips( StartP.readyship, StartP, TargetObj.transform.position, EndP.index );
+		
+		StartP.curcapacity -= StartP.readyship;
+		StartP.readyship = 0;
+		
+		PickObj.transform.renderer.material.shader = Shader.Find(MonoSingleton<PlanetMgr>.Inst.ShaderNormal);
+		TargetObj.transform.renderer.material.shader = Shader.Find(MonoSingleton<PlanetMgr>.Inst.ShaderNormal);
+		
+		PickObj = null;
+		TargetObj = null;
+	}
+	
+	void PlayStart()
+	{
+		CameraWorld.transform.localPosition = new Vector3(0.0f,0.0f,0.0f);
+		CameraWorld.transform.localEulerAngles = new Vector3(-50f,0,0);
+		// The rotation and the move share a one-second delay and a four-second linear time, so
+		// both end together. The move's completion calls OnDirectFinished.
+		iTween.RotateTo(CameraWorld.gameObject, iTween.Hash("x", 90f, "y", 90f, "delay", 1.0f, "time", 4.0f, "easetype", iTween.EaseType.linear));
+		
+		var DepatxyPosition = new Vector3(0f, 50f, 0f);
+		// Certain stage ranges get their own camera end position. All of them keep a height of 50.
+		if( User.curstageidx >= 74 && User.curstageidx <= 80 )
+		{
+			DepatxyPosition = new Vector3(26f, 50f, 31f);
+		}
+		else if( User.curstageidx >= 61 && User.curstageidx <= 65 )
+		{
+			DepatxyPosition = new Vector3(27f, 50f, 27f);
+		}
+		else if( ( User.curstageidx >= 81 && User.curstageidx <= 85 ) || User.curstageidx == 90 )
+		{
+			DepatxyPosition = new Vector3(27f, 50f, 25f);
+		}
+		else if( User.curstageidx == 99 )
+		{
+			DepatxyPosition = new Vector3(20f, 50f, 10f);
+		}
+		else
+		{
+			DepatxyPosition = new Vector3(20f, 50f, 20f);
+		}
+		
+		iTween.MoveTo(CameraWorld.gameObject, iTween.Hash("position", DepatxyPosition, "delay", 1.0f, "time", 4.0f, "easetype", iTween.EaseType.linear, "oncompletetarget", this.gameObject, 
+			"oncomplete", "OnDirectFinished"));
+	}
+	
+	void ResetShader()
+	{
+	}
+	
+	void LineUpdate( Vector3 Pos )
+	{
+		// Adds a vertex at the end of the line. Callers then write the planet index into slot
+		// LineCount - 1.
+		Line.SetVertexCount( ++LineCount );			
+		Line.SetPosition( LineCount - 1, Pos);
+	}
+	
+	void OnePlanetOneTarget( Planet P )
+	{
+		if( P.owner == PlanetOwner.My ) return;
+		
+		Line.SetVertexCount( 2 );			
+		Line.SetPosition( 1, P.gameObject.transform.position);
+	}
+	
+	void OnePlanetMultiTarget( Planet P )
+	{
+		
+	}
+	
+	void MultiPlanetOneTarget( Planet P )
+	{
+		// A planet already in the line is ignored, so each planet appears at most once.
+		for(int i = 0; i < LineCount ; i++)
+		{
+			if( PlanetIdxForLine[i] == P.index ) 
+			{
+				return;
+			}
+		}
+		
+		if( P.owner == PlanetOwner.My )							// MyPlanet
+		{
+			// With no enemy target yet, one of the player's planets is added as a new source
+			// vertex.
+			if( TargetIndicator == -1 )
+			{
+				LineUpdate( P.gameObject.transform.position );
+				PlanetIdxForLine[LineCount - 1] = P.index;
+				
+				TargetIndicator = -1;	
+			}
+			else				// 목적지 MyPlanet으로 선을 그리는 경우
+			{
+				// An enemy target always sits at the last vertex, so it is overwritten here and
+				// the line again ends on the player's planet.
+				Line.SetPosition( LineCount - 1, P.transform.position);
+				
+				TargetIndicator = -1;
+			}
+		}
+		else													// EnemyPlanet(outter or inner)
+		{
+			if( TargetIndicator == -1 )
+			{
+				// The first enemy planet reached becomes the end vertex and the target.
+				LineUpdate( P.gameObject.transform.position );
+				TargetIndicator = P.index;	
+			}
+			else
+			{
+				// Any later enemy planet moves the end vertex, so the line keeps a single enemy
+				// target.
+				TargetIndicator = P.index;
+				if( TargetIndicator == -1 )
+				{
+					Line.SetPosition( LineCount - 1, P.transform.position);	
+				}
+				else
+				{
+					Line.SetPosition( LineCount - 1, P.transform.position);
+				}
+			}
+		}
+		
+	}
+	
+	void MultiPlanetMultiTarget( Planet P )
+	{
+		
+	}
+}
