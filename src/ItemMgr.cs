@@ -107,8 +107,8 @@ public class ItemMgr : MonoSingleton<ItemMgr>
 	
 	public void ActiveItem(float repeattime, int generaterate, 
 							ItemTable tableidx,
-							ItemType forcedtype,
-							int forcedlocation)
+							ItemType forcedtype = ItemType.Max,
+							int forcedlocation = -1)
 	{
 		BaseItems 	= new GameObject[(int)ItemType.Max];
 		BaseItems[(int)ItemType.Attack]		= (GameObject)UtilsUnity.LoadPrefab("Prefabs/ItemAttack");

@@ -99,3 +99,16 @@ public class PlayerInfo {
         }
     }
 }
+
+public class LevelData {
+    public float RetentionTime;
+    public float ProductionSpeed;
+    public int Capacity;
+    public float TakeOffSpeed;
+    public LevelData(float retentiontime, float productionspeed, int capacity, float takeoffspeed) {
+        RetentionTime = retentiontime;
+        ProductionSpeed = productionspeed;
+        Capacity = capacity;
+        TakeOffSpeed = takeoffspeed;
+    }
+}

@@ -404,7 +404,7 @@ public class PlanetMgr : MonoSingleton<PlanetMgr>
         }
     }
 
-    public void MakePlanet(int pidx, PlanetInfo pi, bool mat)
+    public void MakePlanet(int pidx, PlanetInfo pi, bool mat = true)
     {
         if(Planets[pidx] != null)
             MakePlanet(Planets[pidx], pi, mat);

@@ -3,17 +3,7 @@ using System.Security.Cryptography;
 
 using UnityEngine;
 
-using Photon;
-
-using PlatformBase;
-
-using NetworkBase;
-using NetworkBase.Message;
-using NetworkPackets.ClientToServer;
-using NetworkPackets.ServerToClient;
-using UserInfo;
-
-public class StageInfo
+public partial class StageInfo
 {
 	public void LoadStage051_060(int nextstageidx)
 	{

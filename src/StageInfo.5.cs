@@ -12,7 +12,7 @@ using UnityEngine;
 /// Has no fields, so calling the same loader twice on one instance gives the same calls with the
 /// same arguments; whether the managers stack or replace earlier content is up to them.
 /// </summary>
-public class StageInfo{
+public partial class StageInfo{
 	/// <summary>
 	/// An index outside 61 to 70 matches no branch, so no planets, missiles, items or hazards are
 	/// set up, but SetDiffculty(1, 1, 1) still runs. Each branch builds its planets first, so every

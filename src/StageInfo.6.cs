@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class StageInfo
+public partial class StageInfo
 {
 
     public void LoadStage071_080(int nextstageidx)

@@ -1,0 +1,11 @@
+public enum ActionType
+{
+	Normal,
+	Planet,
+	Item,
+	Text,
+	MouseDownPlanet,
+	MouseUpPlanet,
+	MouseDownItem,
+	MouseUpItem,
+}

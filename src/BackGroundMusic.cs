@@ -1,0 +1,5 @@
+public enum BackGroundMusic
+{
+	Basic,
+	Max,
+}

@@ -1,0 +1,6 @@
+public enum CometType
+{
+	A,
+	B,
+	C,
+}

@@ -1,0 +1,7 @@
+public enum EffectOffsetType
+{
+	None,
+	ShipTop,
+	PlanetTop,
+	Max,
+}

@@ -1,0 +1,15 @@
+public enum EffectType
+{
+	DestroyShip,
+	DestroyShipByAsteroid,
+	Fireworks,
+	GenerateItem,
+	LevelUpMe,
+	LevelUpEnemy,
+	Missile,
+	MissileEnemy,
+	MissileExplosion,
+	CometExplosion,
+	PlanetExplosion,
+	Max,
+}

@@ -1,0 +1,9 @@
+public enum ItemTable
+{
+	A,
+	B,
+	C,
+	D,
+	E,
+	Max,
+}

@@ -1,0 +1,8 @@
+public enum ItemType
+{
+	Attack,
+	Defense,
+	Speed,
+	Missile,
+	Max,
+}

@@ -1,0 +1,5 @@
+public enum MeshEffectProcess
+{
+	Rotation,
+	Max,
+}

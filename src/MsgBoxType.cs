@@ -1,0 +1,8 @@
+public enum MsgBoxType
+{
+	No,
+	Win,
+	Lose,
+	Finish,
+	Max,
+}

@@ -1,0 +1,10 @@
+public enum SpaceStationSpeed
+{
+	Step0 = 0,
+	Step1,
+	Step2,
+	Step3,
+	Step4,
+
+	Off = Step0,
+}

@@ -1,0 +1,7 @@
+// Stand-in for UnityEngine.AsyncOperation.
+namespace UnityEngine
+{
+	public class AsyncOperation
+	{
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for UnityEngine.Coroutine.
+namespace UnityEngine
+{
+	public class Coroutine
+	{
+	}
+}

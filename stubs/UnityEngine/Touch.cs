@@ -1,0 +1,10 @@
+// Stand-in for UnityEngine.Touch.
+namespace UnityEngine
+{
+	public struct Touch
+	{
+		public int fingerId;
+		public Vector2 position;
+		public TouchPhase phase;
+	}
+}
