@@ -219,7 +219,13 @@ public static class Host
 
 	static string Vec(Vector3 v)
 	{
-		return "(" + v.x.ToString("0.##", Inv) + ", " + v.y.ToString("0.##", Inv) + ", " + v.z.ToString("0.##", Inv) + ")";
+		return "(" + N(v.x) + ", " + N(v.y) + ", " + N(v.z) + ")";
+	}
+
+	static string N(float f)
+	{
+		string s = f.ToString("0.##", Inv);
+		return s == "-0" ? "0" : s;
 	}
 
 	static string Quote(string s)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using static Make;
 
-static class Scenes
+public static class Scenes
 {
 	public const int LobbyLayer = 8;
 	public const int IntroLayer = 9;
@@ -59,26 +59,21 @@ static class Scenes
 
 	static void FrontEndScene()
 	{
-		var camera = Obj("CameraWorld").AddComponent<Camera>();
+		var root = Obj("UI Root");
+		root.transform.localScale = new Vector3(2f / 1280f, 2f / 1280f, 2f / 1280f);
+		var camera = Obj("CameraWorld", root.transform).AddComponent<Camera>();
 		camera.tag = "MainCamera";
 
-		var fe = Obj("FrontEnd");
-		var front = fe.AddComponent<FrontEnd>();
+		var fe = Obj("FrontEnd", root.transform);
 		var map = Obj("sprLobby", fe.transform);
 		map.layer = IntroLayer;
 		map.transform.localScale = new Vector3(2f, 2f, 1f);
 		var mapSprite = Sprite(map, "lobby", 1440, 2560);
-		var drag = map.AddComponent<UIEventTrigger>();
-		Wire(drag.onPress, front, "OnPress");
-		Wire(drag.onRelease, front, "OnRelease");
 		var korea = Obj("Korea", fe.transform);
 		Sprite(korea, "korea", 720, 1280);
 		korea.SetActive(false);
-		Set(front, "CameraWorld", camera);
-		Set(front, "sprLobby", mapSprite);
-		Set(front, "Korea", korea);
 
-		var pm = Obj("PanelMgr");
+		var pm = Obj("PanelMgr", root.transform);
 		var panels = pm.AddComponent<PanelMgr>();
 		var intro = Panel("Intro", pm.transform, IntroLayer, true);
 		var lobby = Panel("Lobby", pm.transform, LobbyLayer, false);
@@ -92,6 +87,22 @@ static class Scenes
 		Set(panels, "Popup", popup);
 		Set(panels, "goBG", map);
 		Set(panels, "CameraWorld", camera);
+
+		var pu = Obj("PopUpMgr", popup.transform);
+		Sprite(pu, "popup", 500, 300);
+		var popups = pu.AddComponent<PopUpMgr>();
+		Label("Label", pu.transform, "", 0f, 40f);
+		Button("OK", pu.transform, -120f, -90f, "ok", popups, "OnClickedOk");
+		Button("Cancel", pu.transform, 120f, -90f, "cancel", popups, "OnClickedCancel");
+
+		// after PopUpMgr, so a popup opened by Escape does not see the same Escape this frame
+		var front = fe.AddComponent<FrontEnd>();
+		Set(front, "CameraWorld", camera);
+		Set(front, "sprLobby", mapSprite);
+		Set(front, "Korea", korea);
+		var drag = map.AddComponent<UIEventTrigger>();
+		Wire(drag.onPress, front, "OnPress");
+		Wire(drag.onRelease, front, "OnRelease");
 
 		Label("Title", intro.transform, "SWARM", 0f, 300f);
 		Button("ChangeUI", intro.transform, 0f, -300f, "start", front, "OnClickedChangeUI");
@@ -123,13 +134,6 @@ static class Scenes
 		move.CameraWorld = camera;
 		Button("Enter", mo.transform, 140f, 90f, "enter", move, "OnClickedGameEnter");
 		Set(move, "Loading", Label("Loading", mo.transform, "Loading...").gameObject);
-
-		var pu = Obj("PopUpMgr", popup.transform);
-		Sprite(pu, "popup", 500, 300);
-		var popups = pu.AddComponent<PopUpMgr>();
-		Label("Label", pu.transform, "", 0f, 40f);
-		Button("OK", pu.transform, -120f, -90f, "ok", popups, "OnClickedOk");
-		Button("Cancel", pu.transform, 120f, -90f, "cancel", popups, "OnClickedCancel");
 	}
 
 	static UIPanel Panel(string name, Transform parent, int layer, bool active)
@@ -144,7 +148,7 @@ static class Scenes
 	static void Marker(string name, Transform parent)
 	{
 		var pos = MarkerPos(int.Parse(name));
-		var go = Obj(name, parent, pos.x - parent.position.x, pos.y - parent.position.y);
+		var go = Obj(name, parent, pos.x, pos.y);
 		Sprite(go, "button30", 80, 80);
 		var b = go.AddComponent<UIButton>();
 		b.normalSprite = "button30";
@@ -172,30 +176,6 @@ static class Scenes
 		var camera = Obj("Main Camera").AddComponent<Camera>();
 		camera.tag = "MainCamera";
 
-		var swarm = Obj("Swarm").AddComponent<Swarm>();
-		var skies = new Material[7];
-		for (int i = 0; i < skies.Length; ++i)
-			skies[i] = new Material("SkyBox" + i);
-		Set(swarm, "CameraWorld", camera);
-		Set(swarm, "SkyBoxes", skies);
-
-		var pmGo = Obj("PlanetMgr");
-		var pm = pmGo.AddComponent<PlanetMgr>();
-		var objs = Obj("Objs", pmGo.transform);
-		var rows = Rows(layout);
-		int k = 0;
-		for (int r = 0; r < rows.Length; ++r)
-			for (int i = 0; i < rows[r]; ++i)
-			{
-				var pos = new Vector3(5f + 35f * (i + 0.5f) / rows[r], 0f, 5f + 35f * (r + 0.5f) / rows.Length);
-				Planet("Planet" + k++, objs.transform, pos, "Planet");
-			}
-		var mats = new Material[PlanetMaterials.Length];
-		for (int i = 0; i < mats.Length; ++i)
-			mats[i] = new Material(PlanetMaterials[i]);
-		Set(pm, "Objs", objs.transform);
-		Set(pm, "MatPlanet", mats);
-
 		var ui = Obj("UI");
 		var um = Obj("UIMgr", ui.transform);
 		var uimgr = um.AddComponent<UIMgr>();
@@ -214,8 +194,32 @@ static class Scenes
 		Button("OK", mb.transform, -120f, -90f, "ok", msg, "OnClickedOk");
 		Button("Cancel", mb.transform, 120f, -90f, "cancel", msg, "OnClickedCancel");
 
-		Button("Back", ui.transform, 300f, 580f, "back", swarm, "OnClickedBack");
-		Button("SkyBoxes", ui.transform, 300f, 460f, "skybox", swarm, "OnClickedSkyBoxes");
+		// after MsgBoxMgr, so a box opened by Escape does not see the same Escape this frame
+		var swarm = Obj("Swarm").AddComponent<Swarm>();
+		var skies = new Material[7];
+		for (int i = 0; i < skies.Length; ++i)
+			skies[i] = new Material("SkyBox" + i);
+		Set(swarm, "CameraWorld", camera);
+		Set(swarm, "SkyBoxes", skies);
+		Button("Back", ui.transform, 300f, 460f, "back", swarm, "OnClickedBack");
+		Button("SkyBoxes", ui.transform, 300f, 340f, "skybox", swarm, "OnClickedSkyBoxes");
+
+		var pmGo = Obj("PlanetMgr");
+		var pm = pmGo.AddComponent<PlanetMgr>();
+		var objs = Obj("Objs", pmGo.transform);
+		var rows = Rows(layout);
+		int k = 0;
+		for (int r = 0; r < rows.Length; ++r)
+			for (int i = 0; i < rows[r]; ++i)
+			{
+				var pos = new Vector3(5f + 35f * (i + 0.5f) / rows[r], 0f, 5f + 35f * (r + 0.5f) / rows.Length);
+				Planet("Planet" + k++, objs.transform, pos, "Planet");
+			}
+		var mats = new Material[PlanetMaterials.Length];
+		for (int i = 0; i < mats.Length; ++i)
+			mats[i] = new Material(PlanetMaterials[i]);
+		Set(pm, "Objs", objs.transform);
+		Set(pm, "MatPlanet", mats);
 
 		var paths = Obj("Paths");
 		foreach (var kv in Paths)

@@ -38,7 +38,7 @@ public partial class StageInfo
 			Singleton<StageMgr>.Inst.SetCurPlayerInfo(PlanetOwner.Enemy_0, ItemType.Missile, 3);
 			Singleton<StageMgr>.Inst.SetCurPlayerInfo(PlanetOwner.Enemy_1, ItemType.Missile, 3);
 			MonoSingleton<ItemMgr>.Inst.ActiveItem(5f, 25, ItemTable.A);
-			MonoSingleton<CometMgr>.Inst.MakeComet(0f, 5, CometType.A, iTween.LoopType.loop, "fpath0");
+			MonoSingleton<CometMgr>.Inst.MakeComet(0f, 5, CometType.A, iTween.LoopType.loop, "path1");
 		}
 		else if (nextstageidx == 83)
 		{
@@ -141,7 +141,6 @@ public partial class StageInfo
 
 			Singleton<StageMgr>.Inst.SetCurPlayerInfo(PlanetOwner.My, ItemType.Missile, 2);
 			Singleton<StageMgr>.Inst.SetCurPlayerInfo(PlanetOwner.Enemy_0, ItemType.Missile, 2);
-			MonoSingleton<CometMgr>.Inst.MakeComet(0f, 5, CometType.A, iTween.LoopType.loop, "fpath0");
 		}
 		else if (nextstageidx == 89)
 		{
@@ -174,7 +173,7 @@ public partial class StageInfo
 			Singleton<StageMgr>.Inst.SetCurPlayerInfo(PlanetOwner.Enemy_2, ItemType.Missile, 5);
 			MonoSingleton<ItemMgr>.Inst.ActiveItem(5f, 25, ItemTable.A);
 			MonoSingleton<BlackHoleMgr>.Inst.MakeBlackHole(5f, 3, "dpath2");
-			MonoSingleton<CometMgr>.Inst.MakeComet(0f, 10, CometType.C, iTween.LoopType.loop, "fpath0");
+			MonoSingleton<CometMgr>.Inst.MakeComet(0f, 10, CometType.C, iTween.LoopType.loop, "path1");
 		}
 		MonoSingleton<AIMgr>.Inst.SetDiffculty(2, 2, 2);
 	}
@@ -190,8 +189,8 @@ public partial class StageInfo
 			Singleton<StageMgr>.Inst.SetCurPlayerInfo(PlanetOwner.My, ItemType.Missile, 3);
 			Singleton<StageMgr>.Inst.SetCurPlayerInfo(PlanetOwner.Enemy_0, ItemType.Missile, 3);
 			MonoSingleton<ItemMgr>.Inst.ActiveItem(5f, 25, ItemTable.A);
-			MonoSingleton<CometMgr>.Inst.MakeComet(0f, 8, CometType.A, iTween.LoopType.loop, "path1");
-			MonoSingleton<CometMgr>.Inst.MakeComet(0f, 8, CometType.B, iTween.LoopType.loop, "path2");
+			MonoSingleton<CometMgr>.Inst.MakeComet(0f, 8, CometType.A, iTween.LoopType.loop, "path2");
+			MonoSingleton<CometMgr>.Inst.MakeComet(0f, 8, CometType.B, iTween.LoopType.loop, "path7");
 		}
 		else if (nextstageidx == 92)
 		{
@@ -242,7 +241,7 @@ public partial class StageInfo
 		{
 			Singleton<StageMgr>.Inst.type = StageType.Bingo;
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.My, 20, 40, 1, SpaceStationSpeed.Step0, 9));
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.My, 30, 50, 1, SpaceStationSpeed.Step0, 9));
 			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 9));
 			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step2, 9));
 			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step3, 9));
@@ -252,20 +251,20 @@ public partial class StageInfo
 			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step3, 9));
 			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step0, 9));
 			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 9));
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 2, SpaceStationSpeed.Step2, 9));
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.My, 20, 40, 1, SpaceStationSpeed.Step1, 9));
 			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step3, 9));
 			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step0, 9));
 			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 9));
 			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step2, 9));
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_0, 20, 40, 1, SpaceStationSpeed.Step3, 9));
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_1, 20, 40, 1, SpaceStationSpeed.Step3, 9));
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_0, 15, 40, 1, SpaceStationSpeed.Step3, 9));
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_1, 15, 40, 1, SpaceStationSpeed.Step3, 9));
 			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 9));
 			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step2, 9));
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_0, 10, 40, 1, SpaceStationSpeed.Step4, 9));
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step3, 9));
 
 			Singleton<StageMgr>.Inst.SetCurPlayerInfo(PlanetOwner.My, ItemType.Missile, 3);
-			Singleton<StageMgr>.Inst.SetCurPlayerInfo(PlanetOwner.Enemy_0, ItemType.Missile, 3);
-			Singleton<StageMgr>.Inst.SetCurPlayerInfo(PlanetOwner.Enemy_1, ItemType.Missile, 3);
+			Singleton<StageMgr>.Inst.SetCurPlayerInfo(PlanetOwner.Enemy_0, ItemType.Missile, 2);
+			Singleton<StageMgr>.Inst.SetCurPlayerInfo(PlanetOwner.Enemy_1, ItemType.Missile, 2);
 			MonoSingleton<ItemMgr>.Inst.ActiveItem(5f, 25, ItemTable.A);
 		}
 		else if (nextstageidx == 96)
@@ -334,13 +333,13 @@ public partial class StageInfo
 			Singleton<StageMgr>.Inst.type = StageType.BombMaxCapacity;
 
 			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.My, 10, 40, 2, SpaceStationSpeed.Step0, 9));
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 30, 1, SpaceStationSpeed.Step1, 9));
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 20, 1, SpaceStationSpeed.Step1, 2));
 			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_0, 18, 20, 1, SpaceStationSpeed.Step3, 1));
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 30, 1, SpaceStationSpeed.Step2, 9));
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 30, 2, SpaceStationSpeed.Step4, 9));
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 30, 1, SpaceStationSpeed.Step2, 9));
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 20, 1, SpaceStationSpeed.Step2, 2));
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 20, 2, SpaceStationSpeed.Step4, 2));
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 20, 1, SpaceStationSpeed.Step2, 2));
 			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_0, 18, 20, 1, SpaceStationSpeed.Step3, 1));
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 30, 1, SpaceStationSpeed.Step1, 9));
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 20, 1, SpaceStationSpeed.Step1, 2));
 			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_1, 18, 20, 1, SpaceStationSpeed.Step3, 1));
 
 			Singleton<StageMgr>.Inst.SetCurPlayerInfo(PlanetOwner.My, ItemType.Missile, 3);

@@ -379,7 +379,7 @@ namespace UnityEngine
 		{
 			for (var t = from.GetType(); t != typeof(Component); t = t.BaseType)
 				foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					if (!f.IsNotSerialized)
+					if ((f.Attributes & FieldAttributes.NotSerialized) == 0)
 						f.SetValue(to, Remap(f.GetValue(from), map));
 		}
 

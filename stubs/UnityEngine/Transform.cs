@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Transform: plain hierarchy; world position is the parent's plus the local one
-// (parent rotation and scale are left out), rotation is kept as euler angles.
+// scaled by the parent's scale (parent rotation is left out), rotation is kept as euler angles.
 using System;
 using System.Collections.Generic;
 
@@ -15,8 +15,20 @@ namespace UnityEngine
 
 		public Vector3 position
 		{
-			get { return Parent == null ? localPosition : Parent.position + localPosition; }
-			set { localPosition = Parent == null ? value : value - Parent.position; }
+			get { return Parent == null ? localPosition : Parent.position + Scaled(localPosition, Parent.lossyScale, false); }
+			set { localPosition = Parent == null ? value : Scaled(value - Parent.position, Parent.lossyScale, true); }
+		}
+
+		public Vector3 lossyScale
+		{
+			get { return Parent == null ? localScale : Scaled(localScale, Parent.lossyScale, false); }
+		}
+
+		static Vector3 Scaled(Vector3 v, Vector3 s, bool divide)
+		{
+			if (divide)
+				return new Vector3(s.x == 0f ? v.x : v.x / s.x, s.y == 0f ? v.y : v.y / s.y, s.z == 0f ? v.z : v.z / s.z);
+			return new Vector3(v.x * s.x, v.y * s.y, v.z * s.z);
 		}
 
 		public Vector3 eulerAngles
