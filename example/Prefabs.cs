@@ -82,6 +82,7 @@ static class Prefabs
 				go.AddComponent<Missile>();
 			}
 			Engine.RegisterPrefab("Prefabs/Efx/" + name, go);
+			Engine.RegisterPrefab("Effect/Mesh/" + name, go);
 		}
 	}
 }

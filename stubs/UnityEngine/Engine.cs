@@ -1,6 +1,7 @@
 // The engine stand-in's core, in the engine's place: the scene's objects, Awake/Start/Update/OnDestroy
-// by reflection, simulated frames of time, invokes and coroutines, trigger messages, destroys, scene
-// loads through builders that the host registers, and prefabs for Resources.
+// (and OnApplicationFocus when the run starts) by reflection, simulated frames of time, invokes and
+// coroutines, trigger messages, destroys, scene loads through builders that the host registers, and
+// prefabs for Resources.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -26,6 +27,7 @@ namespace UnityEngine
 		static readonly Dictionary<(Type, string, bool), MethodInfo> Methods = new Dictionary<(Type, string, bool), MethodInfo>();
 		static List<MonoBehaviour> Pending = new List<MonoBehaviour>();
 		static bool Building;
+		static bool Focused;
 		static string LoadRequest;
 
 		public static IEnumerable<GameObject> SceneObjects
@@ -51,6 +53,7 @@ namespace UnityEngine
 			Doomed.Clear();
 			Pending.Clear();
 			Building = false;
+			Focused = false;
 			LoadRequest = null;
 			QuitRequested = false;
 			FrameCount = 0;
@@ -88,6 +91,7 @@ namespace UnityEngine
 				if (!go.destroyed && go.transform.parent == null && !go.keepOnLoad)
 					DestroyNow(go);
 			Application.loadedLevelName = name;
+			RenderSettings.skybox = null;
 			Build(build);
 		}
 
@@ -133,6 +137,12 @@ namespace UnityEngine
 					mb.started = true;
 					Call(mb, "Start");
 				}
+			if (!Focused)
+			{
+				Focused = true;
+				foreach (var go in SceneObjects)
+					Send(go, "OnApplicationFocus", true, true);
+			}
 			foreach (var c in all)
 				if (c is Behaviour b && Runs(b) && (!(b is MonoBehaviour m) || m.started))
 				{
