@@ -231,8 +231,10 @@ public class FrontEnd : UnityEngine.MonoBehaviour {
 
 		if(!MonoSingleton<SoundMgr>.Inst.bgmonoff)
 			MonoSingleton<SoundMgr>.Inst.StopBGMAll();
-		else
+		else{
 			MonoSingleton<SoundMgr>.Inst.SoundOn(MonoSingleton<SoundMgr>.Inst.bgmonoff);
+			MonoSingleton<SoundMgr>.Inst.PlayBGM(BackGroundMusic.Basic, true);
+		}
 
 	}
 	

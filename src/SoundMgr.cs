@@ -223,7 +223,7 @@ public class SoundMgr : MonoSingleton<SoundMgr> {
 			yield break;
 		}
 		
-		float cur = audio.volume;
+		float cur = lstAudioSourceBGM[(int)eSound].volume;
 		start = cur;
 		
 		float rate = 0.0f;

@@ -67,9 +67,10 @@ public class LobbyTests
 		float alpha = Obj("Intro").GetComponent<UIPanel>().alpha;
 		Assert.InRange(alpha, 0.3f, 0.7f);
 		Assert.Contains("sound: play BGM/", Play.Out.ToString());
-		Play.Run("click ChangeUI", "wait 0.6");
+		Play.Run("click ChangeUI");
 		Assert.True(Obj("Intro").activeSelf);
 		Assert.False(Obj("Lobby").activeSelf);
+		Play.Run("wait 0.6");
 		Assert.True(Obj("Intro").GetComponent<UIPanel>().alpha >= 1f);
 		Play.Run("wait 2");
 		Assert.False(Obj("Korea").activeSelf);
