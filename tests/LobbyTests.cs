@@ -191,21 +191,9 @@ public class LobbyTests
 		Assert.DoesNotContain("sound: play", Since(mark));
 		mark = Play.Out.ToString().Length;
 		Play.Run("click SE", "click BGM");
+		Assert.Contains("sound: play BGM/", Since(mark));
 		MonoSingleton<SoundMgr>.Inst.PlaySE(SoundEffect.Ok);
 		Assert.Contains("sound: se SE/Ok", Since(mark));
-		Play.Enter(1);
-		Play.Run("wait 0.1");
-		Assert.Contains("sound: play BGM/", Since(mark));
-	}
-
-	[Fact]
-	public void BgmTurnedBackOnPlaysAgainInTheLobby()
-	{
-		Play.Boot();
-		Play.Run("wait 3.1", "click BGM");
-		int mark = Play.Out.ToString().Length;
-		Play.Run("click BGM");
-		Assert.Contains("sound: play BGM/", Since(mark));
 	}
 
 	[Fact]

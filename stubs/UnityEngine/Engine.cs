@@ -328,12 +328,8 @@ namespace UnityEngine
 		{
 			var src = original as GameObject ?? ((Component)original).gameObject;
 			var map = new Dictionary<Object, Object>();
-			var outer = Pending;
-			bool was = Building;
-			Pending = new List<MonoBehaviour>();
-			Building = true;
-			GameObject root;
-			try
+			GameObject root = null;
+			Build(() =>
 			{
 				root = CloneTree(src, null, map);
 				foreach (var kv in map)
@@ -344,17 +340,7 @@ namespace UnityEngine
 					root.transform.position = position.Value;
 				if (rotation.HasValue)
 					root.transform.rotation = rotation.Value;
-			}
-			finally
-			{
-				Building = was;
-				var mine = Pending;
-				Pending = outer;
-				if (Building)
-					Pending.AddRange(mine);
-				else
-					AwakeAll(mine);
-			}
+			});
 			return original is GameObject ? root : map[original];
 		}
 
