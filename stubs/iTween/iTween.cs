@@ -1,7 +1,7 @@
 // Replacement for the iTween tweening library (not at hand here): MoveTo, ScaleTo, RotateTo and ValueTo
-// over simulated time, linear, with time or speed, delay, loop/pingPong, and the onupdate/oncomplete
-// messages. Each tween is a component on the object it moves; a new move, scale or rotate tween
-// replaces the one of the same kind.
+// over simulated time, linear (iTween's default easeOutExpo when no easetype is given), with time or
+// speed, delay, loop/pingPong, and the onupdate/oncomplete messages. Each tween is a component on the
+// object it moves; a new move, scale or rotate tween replaces the one of the same kind.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -178,7 +178,8 @@ public class iTween : MonoBehaviour
 		}
 		Elapsed += Time.deltaTime;
 		float p = Duration <= 0f ? 1f : Mathf.Min(1f, Elapsed / Duration);
-		float at = Reverse ? 1f - p : p;
+		float eased = Args.Contains("easetype") || p >= 1f ? p : 1f - (float)Math.Pow(2, -10 * p);
+		float at = Reverse ? 1f - eased : eased;
 		Apply(at);
 		if (Kind == "value" && Args.Contains("onupdate"))
 		{

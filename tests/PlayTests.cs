@@ -1,0 +1,212 @@
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class PlayTests
+{
+	static PlanetMgr Planets => MonoSingleton<PlanetMgr>.Inst;
+	static MsgBoxMgr Box => MonoSingleton<MsgBoxMgr>.Inst;
+
+	static void Start(int stage, float seconds = 5.1f)
+	{
+		Play.Boot();
+		Play.Enter(stage);
+		Play.Run("wait " + seconds.ToString(CultureInfo.InvariantCulture));
+	}
+
+	static string At(Planet p)
+	{
+		var v = p.transform.position;
+		return v.x.ToString(CultureInfo.InvariantCulture) + " " + v.z.ToString(CultureInfo.InvariantCulture);
+	}
+
+	static void Tap(Planet p)
+	{
+		Play.Run("press " + At(p), "release " + At(p));
+	}
+
+	static void Drag(params Planet[] line)
+	{
+		Play.Run("press " + At(line[0]));
+		foreach (var p in line.Skip(1))
+			Play.Run("move " + At(p));
+		Play.Run("release " + At(line[line.Length - 1]));
+	}
+
+	static Ship[] Ships => Object.FindObjectsOfType<Ship>();
+	static Vector3[] LinePoints => Object.FindObjectsOfType<LineRenderer>().Single().points;
+	static string BoxText => Box.transform.FindChild("Label").GetComponent<UILabel>().text;
+
+	[Fact]
+	public void StageSetsItsPlanetsAndFliesTheCameraInBeforeInputOpens()
+	{
+		Start(10, 0.1f);
+		var owners = Planets.GetPlanets().Select(p => p.owner).ToArray();
+		Assert.Equal(new[] { PlanetOwner.My, PlanetOwner.My, PlanetOwner.Enemy_0, PlanetOwner.Enemy_0, PlanetOwner.Enemy_0 }, owners);
+		Assert.Equal(2, Play.Planet(0).level);
+		Assert.Equal(1, Play.Planet(2).level);
+		Assert.Equal("PlanetEnemy0", Play.Planet(2).renderer.material.name);
+		var camera = Camera.main.transform;
+		Assert.Equal(Vector3.zero, camera.position);
+		Play.Run("wait 4");
+		Tap(Play.Planet(1));
+		Assert.Equal(0, Play.Planet(1).readyship);
+		Assert.NotEqual(new Vector3(20f, 50f, 20f), camera.position);
+		Play.Run("wait 1");
+		Assert.Equal(new Vector3(20f, 50f, 20f), camera.position);
+		Tap(Play.Planet(1));
+		Assert.Equal(1, Play.Planet(1).readyship);
+	}
+
+	[Fact]
+	public void TapsReadyShipsAndSendEveryReadyShipToTheTappedPlanet()
+	{
+		Start(15);
+		Planet a = Play.Planet(0), b = Play.Planet(1), enemy = Play.Planet(2);
+		Tap(a);
+		Tap(b);
+		Assert.Equal(1, a.readyship);
+		Assert.Equal("1lv\n1/" + a.curcapacity, a.transform.FindChild("3DLabel").GetComponent<TextMesh>().text);
+		int before = a.curcapacity + b.curcapacity;
+		Tap(enemy);
+		Assert.Equal(0, a.readyship + b.readyship);
+		Assert.Equal(before - 2, a.curcapacity + b.curcapacity);
+		Play.Run("wait 0.5");
+		Assert.Equal(2, Ships.Count(s => s.owner == PlanetOwner.My && s.targetplanetindex == enemy.index));
+	}
+
+	[Fact]
+	public void DragMovesReadyShipsBetweenOwnPlanets()
+	{
+		Start(15);
+		Planet a = Play.Planet(0), b = Play.Planet(1);
+		Tap(a);
+		int cap = a.curcapacity;
+		Drag(a, b);
+		Assert.Equal(0, a.readyship);
+		Assert.Equal(cap - 1, a.curcapacity);
+		Play.Run("wait 0.5");
+		var ship = Assert.Single(Ships);
+		Assert.Equal(b.index, ship.targetplanetindex);
+	}
+
+	[Fact]
+	public void HoldDrawsALineOverSeveralPlanetsEndingOnOneEnemy()
+	{
+		Start(15);
+		Planet a = Play.Planet(0), b = Play.Planet(1), e2 = Play.Planet(2), e3 = Play.Planet(3);
+		Play.Run("press " + At(a), "move " + At(b), "move " + At(e2), "move " + At(e3));
+		Assert.Equal(new[] { a.transform.position, b.transform.position, e3.transform.position }, LinePoints);
+		Play.Run("move " + At(a));
+		Assert.Equal(3, LinePoints.Length);
+		Play.Run("release " + At(a));
+		Assert.Empty(LinePoints);
+	}
+
+	[Fact]
+	public void DragToAnEnemyFiresAMissileOnlyWhileThePlayerHasOne()
+	{
+		Start(2);
+		Planet mine = Play.Planet(0), enemy = Play.Planet(1);
+		enemy.curcapacity = 30;
+		Drag(mine, enemy);
+		Drag(mine, enemy);
+		Assert.Equal(0, Singleton<StageMgr>.Inst.GetCurPlayerInfo(PlanetOwner.My).missile);
+		Assert.Equal("0", Host.Find("UIMgr/Missile/Label").GetComponent<UILabel>().text);
+		Drag(mine, enemy);
+		Assert.Equal(2, Object.FindObjectsOfType<Missile>().Length);
+		Assert.Empty(Ships);
+		Play.Run("wait 8");
+		Assert.Empty(Object.FindObjectsOfType<Missile>());
+		Assert.InRange(enemy.curcapacity, 6, 12);
+	}
+
+	[Fact]
+	public void EnemyAiTakesANeutralPlanet()
+	{
+		Start(6, 0.1f);
+		var neutral = Play.Planet(4);
+		Assert.Equal(PlanetOwner.Neutrality, neutral.owner);
+		Play.Run("wait 20");
+		Assert.Equal(PlanetOwner.Enemy_0, neutral.owner);
+		Assert.DoesNotContain("exception:", Play.Out.ToString());
+	}
+
+	[Fact]
+	public void WinOkSavesTheStarsAndReturnsToTheLobby()
+	{
+		var prefs = Play.NewPrefs();
+		Play.Boot(prefs);
+		Play.Enter(1);
+		Play.Run("wait 5.1");
+		Planet mine = Play.Planet(0), enemy = Play.Planet(1);
+		for (int i = 0; i < 6; ++i)
+			Tap(mine);
+		Tap(enemy);
+		Play.Run("wait 14");
+		Assert.Equal(PlanetOwner.My, enemy.owner);
+		Assert.Equal(MsgBoxType.Win, Box.curmsgboxtype);
+		Assert.StartsWith("Win\nTime: ", BoxText);
+		Play.Run("click MsgBoxMgr/OK", "wait 0.1");
+		Assert.Equal("FrontEnd", Application.loadedLevelName);
+		Assert.Equal(3, User.StageResult[1]);
+		Assert.Equal(1, User.stageidx);
+		PlayerPrefs.FilePath = prefs;
+		Assert.Equal(3, PlayerPrefs.GetInt("StageResult1"));
+		Assert.Equal(1, PlayerPrefs.GetInt("stageidx"));
+	}
+
+	[Fact]
+	public void LoseOkAndEscapeFinishReturnToTheLobbyWithoutStars()
+	{
+		Start(1);
+		Play.Planet(0).owner = PlanetOwner.Enemy_0;
+		Planets.Result();
+		Assert.Equal("Lose", BoxText);
+		Play.Run("click MsgBoxMgr/OK", "wait 0.1");
+		Assert.Equal("FrontEnd", Application.loadedLevelName);
+		Assert.Equal(0, User.StageResult[1]);
+
+		Play.Enter(1);
+		Play.Run("wait 5.1", "key escape");
+		Assert.Equal(MsgBoxType.Finish, Box.curmsgboxtype);
+		Assert.Equal("Finish?", BoxText);
+		Assert.Contains("MsgBoxMgr/OK", Play.Screen());
+		Play.Run("click MsgBoxMgr/OK", "wait 0.1");
+		Assert.Equal("FrontEnd", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void StageOneGuideShowsAtPlanetZeroThenMovesOnToPlanetOne()
+	{
+		Start(1, 4.8f);
+		Assert.DoesNotContain("Guide", Play.Screen());
+		Play.Run("wait 0.4");
+		Planet p0 = Play.Planet(0), p1 = Play.Planet(1);
+		var guide = Host.Find("Guide(Clone)");
+		Assert.True(guide.activeSelf);
+		Assert.Equal("↓Touch", guide.transform.FindChild("Text").GetComponent<TextMesh>().text);
+		Assert.Equal(p0.transform.position + new Vector3(5f, 0f, 0f), guide.transform.position);
+		Tap(p0);
+		Assert.True(guide.activeSelf);
+		Assert.Equal(p1.transform.position + new Vector3(5f, 0f, 0f), guide.transform.position);
+	}
+
+	[Fact]
+	public void SkyboxButtonCyclesSevenSkiesAndBackReturnsToTheLobby()
+	{
+		Start(1, 0.1f);
+		var seen = new List<string> { RenderSettings.skybox.name };
+		for (int i = 0; i < 8; ++i)
+		{
+			Play.Run("click SkyBoxes");
+			seen.Add(RenderSettings.skybox.name);
+		}
+		Assert.Equal(7, seen.Distinct().Count());
+		Assert.All(seen, s => Assert.StartsWith("SkyBox", s));
+		Play.Run("click Back", "wait 0.1");
+		Assert.Equal("FrontEnd", Application.loadedLevelName);
+	}
+}
