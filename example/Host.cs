@@ -148,9 +148,6 @@ public static class Host
 		foreach (var b in go.GetComponents<UIButton>())
 			if (b.enabled)
 				EventDelegate.Execute(b.onClick);
-		foreach (var t in go.GetComponents<UIEventTrigger>())
-			if (t.enabled)
-				EventDelegate.Execute(t.onClick);
 	}
 
 	static void Trigger(GameObject go, bool press)

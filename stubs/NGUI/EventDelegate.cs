@@ -4,11 +4,8 @@ using UnityEngine;
 
 public class EventDelegate
 {
-	public delegate void Callback();
-
 	MonoBehaviour Target;
 	string MethodName;
-	Callback Call;
 
 	public EventDelegate(MonoBehaviour target, string methodName)
 	{
@@ -16,23 +13,14 @@ public class EventDelegate
 		MethodName = methodName;
 	}
 
-	public EventDelegate(Callback call)
-	{
-		Call = call;
-	}
-
 	public void Execute()
 	{
-		if (Call != null)
-			Call();
-		else if (Target != null && Target.enabled)
+		if (Target != null && Target.enabled)
 			Engine.Call(Target, MethodName);
 	}
 
 	public static void Execute(List<EventDelegate> list)
 	{
-		if (list == null)
-			return;
 		foreach (var d in list.ToArray())
 			d.Execute();
 	}

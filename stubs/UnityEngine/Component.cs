@@ -38,15 +38,5 @@ namespace UnityEngine
 		{
 			return go.GetComponent(type);
 		}
-
-		public void SendMessage(string methodName)
-		{
-			go.SendMessage(methodName);
-		}
-
-		public void SendMessage(string methodName, object value)
-		{
-			go.SendMessage(methodName, value);
-		}
 	}
 }

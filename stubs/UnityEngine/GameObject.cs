@@ -14,10 +14,6 @@ namespace UnityEngine
 		public int layer;
 		public string tag = "Untagged";
 
-		public GameObject() : this("New Game Object")
-		{
-		}
-
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -56,14 +52,6 @@ namespace UnityEngine
 			foreach (var c in components)
 				if (!c.destroyed && c is T t)
 					return t;
-			return null;
-		}
-
-		public Component GetComponent(Type type)
-		{
-			foreach (var c in components)
-				if (!c.destroyed && type.IsInstanceOfType(c))
-					return c;
 			return null;
 		}
 

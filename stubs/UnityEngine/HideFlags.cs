@@ -5,7 +5,6 @@ namespace UnityEngine
 	{
 		None = 0,
 		HideInHierarchy = 1,
-		DontSave = 52,
 		HideAndDontSave = 61,
 	}
 }

@@ -64,14 +64,14 @@ namespace UnityEngine
 			{
 				var ended = new Touch[Touches.Length];
 				for (int i = 0; i < ended.Length; ++i)
-					ended[i] = new Touch { fingerId = i, position = Touches[i].position, phase = TouchPhase.Ended };
+					ended[i] = new Touch { position = Touches[i].position, phase = TouchPhase.Ended };
 				Touches = ended;
 				TouchEnded = false;
 				return;
 			}
 			var now = new Touch[TouchPos.Length];
 			for (int i = 0; i < now.Length; ++i)
-				now[i] = new Touch { fingerId = i, position = TouchPos[i], phase = i < Touches.Length && Touches[i].phase != TouchPhase.Ended ? TouchPhase.Moved : TouchPhase.Began };
+				now[i] = new Touch { position = TouchPos[i], phase = i < Touches.Length && Touches[i].phase != TouchPhase.Ended ? TouchPhase.Moved : TouchPhase.Began };
 			Touches = now;
 		}
 

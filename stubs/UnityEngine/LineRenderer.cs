@@ -4,8 +4,6 @@ namespace UnityEngine
 	public class LineRenderer : Renderer
 	{
 		public Vector3[] points = new Vector3[0];
-		public Color startColor, endColor;
-		public float startWidth, endWidth;
 
 		public void SetVertexCount(int count)
 		{
@@ -19,14 +17,10 @@ namespace UnityEngine
 
 		public void SetWidth(float start, float end)
 		{
-			startWidth = start;
-			endWidth = end;
 		}
 
 		public void SetColors(Color start, Color end)
 		{
-			startColor = start;
-			endColor = end;
 		}
 	}
 }

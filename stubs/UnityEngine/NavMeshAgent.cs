@@ -8,8 +8,6 @@ namespace UnityEngine
 		bool HasPath;
 		Vector3 Destination;
 
-		public Vector3 destination { get { return Destination; } }
-
 		public float remainingDistance
 		{
 			get { return HasPath ? Vector3.Distance(transform.position, Destination) : 0f; }

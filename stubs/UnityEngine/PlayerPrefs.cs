@@ -48,32 +48,13 @@ namespace UnityEngine
 
 		public static void SetInt(string key, int value)
 		{
-			SetString(key, value.ToString());
-		}
-
-		public static string GetString(string key, string defaultValue = "")
-		{
 			Load();
-			string v;
-			return Values.TryGetValue(key, out v) ? v : defaultValue;
-		}
-
-		public static void SetString(string key, string value)
-		{
-			Load();
-			Values[key] = value;
+			Values[key] = value.ToString();
 			Save();
 		}
 
-		public static bool HasKey(string key)
+		static void Save()
 		{
-			Load();
-			return Values.ContainsKey(key);
-		}
-
-		public static void Save()
-		{
-			Load();
 			var sb = new StringBuilder();
 			foreach (var kv in Values)
 				sb.Append(kv.Key).Append('\t').Append(kv.Value).Append('\n');

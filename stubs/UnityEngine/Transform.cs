@@ -90,11 +90,6 @@ namespace UnityEngine
 			return cur;
 		}
 
-		public Transform Find(string path)
-		{
-			return FindChild(path);
-		}
-
 		public void Rotate(Vector3 eulers)
 		{
 			localEulerAngles += eulers;
