@@ -88,12 +88,7 @@ public static class Scenes
 		Set(panels, "goBG", map);
 		Set(panels, "CameraWorld", camera);
 
-		var pu = Obj("PopUpMgr", popup.transform);
-		Sprite(pu, "popup", 500, 300);
-		var popups = pu.AddComponent<PopUpMgr>();
-		Label("Label", pu.transform, "", 0f, 40f);
-		Button("OK", pu.transform, -120f, -90f, "ok", popups, "OnClickedOk");
-		Button("Cancel", pu.transform, 120f, -90f, "cancel", popups, "OnClickedCancel");
+		Box<PopUpMgr>(popup.transform, "popup");
 
 		// after PopUpMgr, so a popup opened by Escape does not see the same Escape this frame
 		var front = fe.AddComponent<FrontEnd>();
@@ -134,6 +129,16 @@ public static class Scenes
 		move.CameraWorld = camera;
 		Button("Enter", mo.transform, 140f, 90f, "enter", move, "OnClickedGameEnter");
 		Set(move, "Loading", Label("Loading", mo.transform, "Loading...").gameObject);
+	}
+
+	static void Box<T>(Transform parent, string sprite) where T : MonoBehaviour, new()
+	{
+		var go = Obj(typeof(T).Name, parent);
+		Sprite(go, sprite, 500, 300);
+		var box = go.AddComponent<T>();
+		Label("Label", go.transform, "", 0f, 40f);
+		Button("OK", go.transform, -120f, -90f, "ok", box, "OnClickedOk");
+		Button("Cancel", go.transform, 120f, -90f, "cancel", box, "OnClickedCancel");
 	}
 
 	static UIPanel Panel(string name, Transform parent, int layer, bool active)
@@ -187,12 +192,7 @@ public static class Scenes
 			Set(uimgr, "L" + hud[i], Label("Label", box.transform, "", 30f, 0f));
 		}
 
-		var mb = Obj("MsgBoxMgr", ui.transform);
-		Sprite(mb, "msgbox", 500, 300);
-		var msg = mb.AddComponent<MsgBoxMgr>();
-		Label("Label", mb.transform, "", 0f, 40f);
-		Button("OK", mb.transform, -120f, -90f, "ok", msg, "OnClickedOk");
-		Button("Cancel", mb.transform, 120f, -90f, "cancel", msg, "OnClickedCancel");
+		Box<MsgBoxMgr>(ui.transform, "msgbox");
 
 		// after MsgBoxMgr, so a box opened by Escape does not see the same Escape this frame
 		var swarm = Obj("Swarm").AddComponent<Swarm>();
