@@ -6,9 +6,7 @@ public class GameRuleTests
 {
 	static Planet Start(int stage)
 	{
-		Play.Boot();
-		Play.Enter(stage);
-		Play.Run("wait 5.5");
+		Play.Start(stage, 5.5f);
 		return Play.Planet(0);
 	}
 

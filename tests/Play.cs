@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using UnityEngine;
 
@@ -46,6 +47,24 @@ static class Play
 		MonoSingleton<MoveObj>.Inst.curlocation = (byte)stage;
 		MonoSingleton<MoveObj>.Inst.OnClickedGameEnter();
 		Engine.Frame();
+	}
+
+	public static void Start(int stage, float seconds)
+	{
+		Boot();
+		Enter(stage);
+		Run("wait " + seconds.ToString(CultureInfo.InvariantCulture));
+	}
+
+	public static string At(Planet p)
+	{
+		var v = p.transform.position;
+		return v.x.ToString(CultureInfo.InvariantCulture) + " " + v.z.ToString(CultureInfo.InvariantCulture);
+	}
+
+	public static void Tap(Planet p)
+	{
+		Run("press " + At(p), "release " + At(p));
 	}
 
 	public static Planet Planet(int i)

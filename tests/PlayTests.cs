@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -9,30 +8,12 @@ public class PlayTests
 	static PlanetMgr Planets => MonoSingleton<PlanetMgr>.Inst;
 	static MsgBoxMgr Box => MonoSingleton<MsgBoxMgr>.Inst;
 
-	static void Start(int stage, float seconds = 5.1f)
-	{
-		Play.Boot();
-		Play.Enter(stage);
-		Play.Run("wait " + seconds.ToString(CultureInfo.InvariantCulture));
-	}
-
-	static string At(Planet p)
-	{
-		var v = p.transform.position;
-		return v.x.ToString(CultureInfo.InvariantCulture) + " " + v.z.ToString(CultureInfo.InvariantCulture);
-	}
-
-	static void Tap(Planet p)
-	{
-		Play.Run("press " + At(p), "release " + At(p));
-	}
-
 	static void Drag(params Planet[] line)
 	{
-		Play.Run("press " + At(line[0]));
+		Play.Run("press " + Play.At(line[0]));
 		foreach (var p in line.Skip(1))
-			Play.Run("move " + At(p));
-		Play.Run("release " + At(line[line.Length - 1]));
+			Play.Run("move " + Play.At(p));
+		Play.Run("release " + Play.At(line[line.Length - 1]));
 	}
 
 	static Ship[] Ships => Object.FindObjectsOfType<Ship>();
@@ -42,7 +23,7 @@ public class PlayTests
 	[Fact]
 	public void StageSetsItsPlanetsAndFliesTheCameraInBeforeInputOpens()
 	{
-		Start(10, 0.1f);
+		Play.Start(10, 0.1f);
 		var owners = Planets.GetPlanets().Select(p => p.owner).ToArray();
 		Assert.Equal(new[] { PlanetOwner.My, PlanetOwner.My, PlanetOwner.Enemy_0, PlanetOwner.Enemy_0, PlanetOwner.Enemy_0 }, owners);
 		Assert.Equal(2, Play.Planet(0).level);
@@ -51,26 +32,26 @@ public class PlayTests
 		var camera = Camera.main.transform;
 		Assert.Equal(Vector3.zero, camera.position);
 		Play.Run("wait 4");
-		Tap(Play.Planet(1));
+		Play.Tap(Play.Planet(1));
 		Assert.Equal(0, Play.Planet(1).readyship);
 		Assert.NotEqual(new Vector3(20f, 50f, 20f), camera.position);
 		Play.Run("wait 1");
 		Assert.Equal(new Vector3(20f, 50f, 20f), camera.position);
-		Tap(Play.Planet(1));
+		Play.Tap(Play.Planet(1));
 		Assert.Equal(1, Play.Planet(1).readyship);
 	}
 
 	[Fact]
 	public void TapsReadyShipsAndSendEveryReadyShipToTheTappedPlanet()
 	{
-		Start(15);
+		Play.Start(15, 5.1f);
 		Planet a = Play.Planet(0), b = Play.Planet(1), enemy = Play.Planet(2);
-		Tap(a);
-		Tap(b);
+		Play.Tap(a);
+		Play.Tap(b);
 		Assert.Equal(1, a.readyship);
 		Assert.Equal("1lv\n1/" + a.curcapacity, a.transform.FindChild("3DLabel").GetComponent<TextMesh>().text);
 		int before = a.curcapacity + b.curcapacity;
-		Tap(enemy);
+		Play.Tap(enemy);
 		Assert.Equal(0, a.readyship + b.readyship);
 		Assert.Equal(before - 2, a.curcapacity + b.curcapacity);
 		Play.Run("wait 0.5");
@@ -80,9 +61,9 @@ public class PlayTests
 	[Fact]
 	public void DragMovesReadyShipsBetweenOwnPlanets()
 	{
-		Start(15);
+		Play.Start(15, 5.1f);
 		Planet a = Play.Planet(0), b = Play.Planet(1);
-		Tap(a);
+		Play.Tap(a);
 		int cap = a.curcapacity;
 		Drag(a, b);
 		Assert.Equal(0, a.readyship);
@@ -95,20 +76,20 @@ public class PlayTests
 	[Fact]
 	public void HoldDrawsALineOverSeveralPlanetsEndingOnOneEnemy()
 	{
-		Start(15);
+		Play.Start(15, 5.1f);
 		Planet a = Play.Planet(0), b = Play.Planet(1), e2 = Play.Planet(2), e3 = Play.Planet(3);
-		Play.Run("press " + At(a), "move " + At(b), "move " + At(e2), "move " + At(e3));
+		Play.Run("press " + Play.At(a), "move " + Play.At(b), "move " + Play.At(e2), "move " + Play.At(e3));
 		Assert.Equal(new[] { a.transform.position, b.transform.position, e3.transform.position }, LinePoints);
-		Play.Run("move " + At(a));
+		Play.Run("move " + Play.At(a));
 		Assert.Equal(3, LinePoints.Length);
-		Play.Run("release " + At(a));
+		Play.Run("release " + Play.At(a));
 		Assert.Empty(LinePoints);
 	}
 
 	[Fact]
 	public void DragToAnEnemyFiresAMissileOnlyWhileThePlayerHasOne()
 	{
-		Start(2);
+		Play.Start(2, 5.1f);
 		Planet mine = Play.Planet(0), enemy = Play.Planet(1);
 		enemy.curcapacity = 30;
 		Drag(mine, enemy);
@@ -126,7 +107,7 @@ public class PlayTests
 	[Fact]
 	public void EnemyAiTakesANeutralPlanet()
 	{
-		Start(6, 0.1f);
+		Play.Start(6, 0.1f);
 		var neutral = Play.Planet(4);
 		Assert.Equal(PlanetOwner.Neutrality, neutral.owner);
 		Play.Run("wait 20");
@@ -143,8 +124,8 @@ public class PlayTests
 		Play.Run("wait 5.1");
 		Planet mine = Play.Planet(0), enemy = Play.Planet(1);
 		for (int i = 0; i < 6; ++i)
-			Tap(mine);
-		Tap(enemy);
+			Play.Tap(mine);
+		Play.Tap(enemy);
 		Play.Run("wait 14");
 		Assert.Equal(PlanetOwner.My, enemy.owner);
 		Assert.Equal(MsgBoxType.Win, Box.curmsgboxtype);
@@ -161,7 +142,7 @@ public class PlayTests
 	[Fact]
 	public void LoseOkAndEscapeFinishReturnToTheLobbyWithoutStars()
 	{
-		Start(1);
+		Play.Start(1, 5.1f);
 		Play.Planet(0).owner = PlanetOwner.Enemy_0;
 		Planets.Result();
 		Assert.Equal("Lose", BoxText);
@@ -181,7 +162,7 @@ public class PlayTests
 	[Fact]
 	public void StageOneGuideShowsAtPlanetZeroThenMovesOnToPlanetOne()
 	{
-		Start(1, 4.8f);
+		Play.Start(1, 4.8f);
 		Assert.DoesNotContain("Guide", Play.Screen());
 		Play.Run("wait 0.4");
 		Planet p0 = Play.Planet(0), p1 = Play.Planet(1);
@@ -189,7 +170,7 @@ public class PlayTests
 		Assert.True(guide.activeSelf);
 		Assert.Equal("↓Touch", guide.transform.FindChild("Text").GetComponent<TextMesh>().text);
 		Assert.Equal(p0.transform.position + new Vector3(5f, 0f, 0f), guide.transform.position);
-		Tap(p0);
+		Play.Tap(p0);
 		Assert.True(guide.activeSelf);
 		Assert.Equal(p1.transform.position + new Vector3(5f, 0f, 0f), guide.transform.position);
 	}
@@ -197,7 +178,7 @@ public class PlayTests
 	[Fact]
 	public void SkyboxButtonCyclesSevenSkiesAndBackReturnsToTheLobby()
 	{
-		Start(1, 0.1f);
+		Play.Start(1, 0.1f);
 		var seen = new List<string> { RenderSettings.skybox.name };
 		for (int i = 0; i < 8; ++i)
 		{

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -9,20 +8,6 @@ public class StageTests
 	static PlanetMgr Planets => MonoSingleton<PlanetMgr>.Inst;
 	static MsgBoxMgr Box => MonoSingleton<MsgBoxMgr>.Inst;
 
-	static void Start(int stage, float seconds = 0.2f)
-	{
-		Play.Boot();
-		Play.Enter(stage);
-		Play.Run("wait " + seconds.ToString(CultureInfo.InvariantCulture));
-	}
-
-	static void Tap(Planet p)
-	{
-		var pos = p.transform.position;
-		string at = pos.x.ToString(CultureInfo.InvariantCulture) + " " + pos.z.ToString(CultureInfo.InvariantCulture);
-		Play.Run("press " + at, "release " + at);
-	}
-
 	[Fact]
 	public void EveryStageLoadsWithAllItsPlanetsSet()
 	{
@@ -30,7 +15,7 @@ public class StageTests
 		var bad = new List<string>();
 		for (int stage = 1; stage <= 101; ++stage)
 		{
-			Start(stage, empty.Contains(stage) ? 16f : 0.2f);
+			Play.Start(stage, empty.Contains(stage) ? 16f : 0.2f);
 			string scene = Application.loadedLevelName;
 			var list = Planets.GetPlanets();
 			if (!scene.StartsWith("Swarm") || (scene == "SwarmEmpty") != empty.Contains(stage))
@@ -45,25 +30,25 @@ public class StageTests
 	[Fact]
 	public void TouchPlanetTapsWakePlanetOneThenPlanetZero()
 	{
-		Start(86, 5.1f);
+		Play.Start(86, 5.1f);
 		Planet mine = Play.Planet(0), enemy = Play.Planet(1);
 		Assert.Equal(StageType.TouchPlanet, Singleton<StageMgr>.Inst.type);
 		Assert.Equal("0lv\n???", mine.transform.FindChild("3DLabel").GetComponent<TextMesh>().text);
-		Tap(mine);
+		Play.Tap(mine);
 		Assert.Equal(1, enemy.level);
 		Assert.Equal(0, mine.level);
 		Assert.InRange(enemy.curcapacity, enemy.maxcapacity / 2, enemy.maxcapacity - 1);
-		Tap(enemy);
+		Play.Tap(enemy);
 		Assert.Equal(1, mine.level);
 		Assert.Equal(0, mine.readyship);
-		Tap(mine);
+		Play.Tap(mine);
 		Assert.Equal(System.Math.Max(1, mine.curcapacity / 10), mine.readyship);
 	}
 
 	[Fact]
 	public void DefenseMyPlanetIsLostWhenEnemyTakesPlanetOne()
 	{
-		Start(89);
+		Play.Start(89, 0.2f);
 		Planets.Result();
 		Assert.False(Box.enable);
 		Play.Planet(1).owner = PlanetOwner.Enemy_0;
@@ -75,7 +60,7 @@ public class StageTests
 
 	static void Bingo(params int[] mine)
 	{
-		Start(95);
+		Play.Start(95, 0.2f);
 		for (int i = 0; i < 16; ++i)
 			Play.Planet(i).owner = mine.Contains(i) ? PlanetOwner.My : PlanetOwner.Neutrality;
 		Planets.Result();
@@ -100,11 +85,11 @@ public class StageTests
 	[Fact]
 	public void HittingABombInRussianRouletteLeavesOnePlanet()
 	{
-		Start(88, 5.1f);
+		Play.Start(88, 5.1f);
 		Planet mine = Play.Planet(0), bomb = Play.Planet(2);
 		Assert.Equal("Bomb\n7", bomb.transform.FindChild("3DLabel").GetComponent<TextMesh>().text);
-		Tap(mine);
-		Tap(bomb);
+		Play.Tap(mine);
+		Play.Tap(bomb);
 		Play.Run("wait 12");
 		Assert.Single(Planets.GetPlanets());
 		Assert.Single(Object.FindObjectsOfType<Planet>());
@@ -114,7 +99,7 @@ public class StageTests
 	[Fact]
 	public void BombMaxCapacityExplodesAnOverfullPlanet()
 	{
-		Start(98);
+		Play.Start(98, 0.2f);
 		var p = Play.Planet(2);
 		p.curcapacity = p.maxcapacity;
 		Assert.Equal(9, Planets.GetPlanets().Count);
@@ -127,7 +112,7 @@ public class StageTests
 	[Fact]
 	public void NoProduction50UnderLoseProducesNothingAndIsLostFarBehind()
 	{
-		Start(87);
+		Play.Start(87, 0.2f);
 		Planet a = Play.Planet(0), b = Play.Planet(1);
 		Play.Run("wait 12");
 		Assert.Equal(25, a.curcapacity);
