@@ -92,7 +92,7 @@ public class MsgBoxMgr : MonoSingleton<MsgBoxMgr>
 
 			User.firststart = false;
 
-			User.stageidx = User.curstageidx;
+			User.stageidx = Mathf.Max(User.stageidx, User.curstageidx);
 			
 			User.SaveInfo();
 
@@ -117,7 +117,7 @@ public class MsgBoxMgr : MonoSingleton<MsgBoxMgr>
             Singleton<StageMgr>.Inst.ProcessResultGrade(CompleteTime);
             User.firststart = false;
 
-            User.stageidx = User.curstageidx;
+            User.stageidx = Mathf.Max(User.stageidx, User.curstageidx);
 
             User.SaveInfo();
 

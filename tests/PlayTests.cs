@@ -80,6 +80,7 @@ public class PlayTests
 		Planet a = Play.Planet(0), b = Play.Planet(1), e2 = Play.Planet(2), e3 = Play.Planet(3);
 		Play.Run("press " + Play.At(a), "move " + Play.At(b), "move " + Play.At(e2), "move " + Play.At(e3));
 		Assert.Equal(new[] { a.transform.position, b.transform.position, e3.transform.position }, LinePoints);
+		Assert.Equal(new[] { true, true, false, true }, new[] { a, b, e2, e3 }.Select(p => p.renderer.material.shader.name == Planets.ShaderSelect));
 		Play.Run("move " + Play.At(a));
 		Assert.Equal(3, LinePoints.Length);
 		Play.Run("release " + Play.At(a));
@@ -120,6 +121,8 @@ public class PlayTests
 	{
 		var prefs = Play.NewPrefs();
 		Play.Boot(prefs);
+		User.stageidx = 3;
+		User.StageResult[3] = 2;
 		Play.Enter(1);
 		Play.Run("wait 5.1");
 		Planet mine = Play.Planet(0), enemy = Play.Planet(1);
@@ -133,10 +136,11 @@ public class PlayTests
 		Play.Run("click MsgBoxMgr/OK", "wait 0.1");
 		Assert.Equal("FrontEnd", Application.loadedLevelName);
 		Assert.Equal(3, User.StageResult[1]);
-		Assert.Equal(1, User.stageidx);
+		Assert.Equal(3, User.stageidx);
+		Assert.Equal("button41", Host.Find("Group0/3").GetComponent<UISprite>().spriteName);
 		PlayerPrefs.FilePath = prefs;
 		Assert.Equal(3, PlayerPrefs.GetInt("StageResult1"));
-		Assert.Equal(1, PlayerPrefs.GetInt("stageidx"));
+		Assert.Equal(3, PlayerPrefs.GetInt("stageidx"));
 	}
 
 	[Fact]
