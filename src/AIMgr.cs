@@ -195,8 +195,8 @@ public class AIMgr : MonoSingleton<AIMgr> {
 					float diff = Vector3.Distance(m_planet.transform.position, 
 					                              m_item.transform.position);
 					if (distance > diff) {
-						mItem = m_item;
-						if(!mItem.contactenemy) {
+						if(!m_item.contactenemy) {
+							mItem = m_item;
 							distance = diff;
 							planetindex = i;
 						}

@@ -39,7 +39,9 @@ public class ActionMgr : MonoSingleton<ActionMgr> {
 			Debug.LogError("Guide == null");
 		}
 
-		StartCoroutine("coActionMgr");
+		if(ActionQueue.Count == 1){
+			StartCoroutine("coActionMgr");
+		}
 	}
 
 	public void ProcessAction(ActionType type){

@@ -128,7 +128,7 @@ public class MeshEffectMgr : MonoSingleton<MeshEffectMgr>
 		if(EObject == null)
 			return;
 
-		Vector3 vPos = new Vector3(0.0f, 0.0f, 0.0f);
+		Vector3 vPos = Gbject.transform.position;
 		if(NodeName.Length == 0)
 		{
 			if(OffsetType != EffectOffsetType.None)

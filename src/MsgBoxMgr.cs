@@ -123,7 +123,7 @@ public class MsgBoxMgr : MonoSingleton<MsgBoxMgr>
 
             Application.LoadLevel("FrontEnd");
         }
-        else if (CurMsgBoxType == MsgBoxType.Lose || CurMsgBoxType == MsgBoxType.Finish)
+        else if (CurMsgBoxType == MsgBoxType.Lose)
         {
             User.firststart = false;
 

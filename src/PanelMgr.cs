@@ -179,7 +179,7 @@ public class PanelMgr : MonoSingleton<PanelMgr>
 		if(EnableBG)
 			BG.gameObject.SetActive(true);
 		else
-			BG.gameObject.SetActive(true);
+			BG.gameObject.SetActive(false);
 		
 		Lobby.alpha = alpha;
 	}
@@ -187,7 +187,7 @@ public class PanelMgr : MonoSingleton<PanelMgr>
 	public void IntroPanelAlpha(float alpha)
 	{
 		BG.gameObject.SetActive(true);
-		Lobby.alpha = alpha;
+		Intro.alpha = alpha;
 	}
 	
 	public Transform LobbyFindChild(string name)

@@ -23,6 +23,7 @@ public class ParticleMgr : MonoSingleton<ParticleMgr>
 		if(EffectInfoList == null || EffectInfoList.Count == 0)
 			return;
 
+		EffectInfoList.RemoveAll(e => e.EffectObject == null);
 		foreach(EffectInfo EInfo in EffectInfoList)
 		{
 			if(EInfo.TargetObject != null && EInfo.EffectObject != null)
@@ -42,7 +43,7 @@ public class ParticleMgr : MonoSingleton<ParticleMgr>
 				}
 			}
 			else
-				return;
+				continue;
 		}
 	}
 
@@ -90,7 +91,7 @@ public class ParticleMgr : MonoSingleton<ParticleMgr>
 		if(EObject == null)
 			return;
 
-		Vector3 Pos = new Vector3(0.0f, 0.0f, 0.0f);
+		Vector3 Pos = Gbject.transform.position;
 		if(NodeName.Length == 0)
 		{
 			if(OffsetType != EffectOffsetType.None)
@@ -166,7 +167,8 @@ public class ParticleMgr : MonoSingleton<ParticleMgr>
 
         EffectInfoList.Add(EInfo);
 
-        m.StartMove(moveDir);
+        if(m != null)
+            m.StartMove(moveDir);
 
 		StartCoroutine(coProjectileDestroy(EInfo));
 	}
@@ -186,7 +188,7 @@ public class ParticleMgr : MonoSingleton<ParticleMgr>
 		foreach(Object obj in ObjectContainer)
 		{
 			if (obj == null)
-				return null;
+				continue;
 			if(obj.name == Name)
 				return obj;
 		}

@@ -11,6 +11,7 @@ public class PlanetMgr : MonoSingleton<PlanetMgr>
 	private List<Planet> Planets;
 	private GameObject MovePlanet;
     private byte PlanetIndex;
+    private bool DirectWin = false;
 
     //shader
     public string ShaderNormal = "Mobile/Bumped Specular (1 Directional Light)";
@@ -280,7 +281,7 @@ public class PlanetMgr : MonoSingleton<PlanetMgr>
 	//ゲーム結果 評価
 	public void Result()
 	{
-        if (MonoSingleton<MsgBoxMgr>.Inst.curmsgboxtype == MsgBoxType.Win || MonoSingleton<MsgBoxMgr>.Inst.curmsgboxtype == MsgBoxType.Lose)
+        if (DirectWin || MonoSingleton<MsgBoxMgr>.Inst.curmsgboxtype == MsgBoxType.Win || MonoSingleton<MsgBoxMgr>.Inst.curmsgboxtype == MsgBoxType.Lose)
         {
             return;
         }
@@ -344,6 +345,7 @@ public class PlanetMgr : MonoSingleton<PlanetMgr>
 	//勝利演出
 	public IEnumerator coDirectWin()
 	{
+		DirectWin = true;
 		yield return new WaitForSeconds(1.0f);
 		MonoSingleton<ParticleMgr>.Inst.Execute(EffectType.Fireworks, new Vector3(10,0,20), Vector3.zero, EffectOffsetType.None);
 		yield return new WaitForSeconds(0.5f);

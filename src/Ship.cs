@@ -176,7 +176,8 @@ public class Ship : MonoBehaviour
 		
 		if( null!=CurShip )
 		{
-			if( owner!=CurShip.owner )
+			// Both ships get this message; the one with the lower owner settles the fight for both.
+			if( owner<CurShip.owner )
 			{
 				int A = 0;
 				int B = 0;

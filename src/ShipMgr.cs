@@ -26,7 +26,7 @@ public class ShipMgr : MonoSingleton<ShipMgr>
 		if(Owner == PlanetOwner.Max || Owner == PlanetOwner.Neutrality)
 		{
 			Debug.Log("coMoveShips 0");
-            yield return null;
+            yield break;
 		}
 
 		//船instance
@@ -36,7 +36,7 @@ public class ShipMgr : MonoSingleton<ShipMgr>
 		if(ShipObj == null)
 		{
 			Debug.Log("coMoveShips 1");
-			yield return null;
+			yield break;
 		}
 
 		// Shipクラス付けてある/ステーションから離れてからの情報
@@ -46,7 +46,7 @@ public class ShipMgr : MonoSingleton<ShipMgr>
 			{
 				Debug.Log("coMoveShips 2");
 				Destroy(ShipObj);
-				yield return null;
+				yield break;
 			}
 
 		//暴発
@@ -68,6 +68,7 @@ public class ShipMgr : MonoSingleton<ShipMgr>
 		S.defense = defense;
 		S.ownplanetindex = Idx;
 		S.targetplanetindex = EndIndex;
+		User.ShipCount++;
 
 		//NavMeshAgent로 移動するのか
 		if(User.pathfinder)
@@ -86,7 +87,6 @@ public class ShipMgr : MonoSingleton<ShipMgr>
 				}
 
 				Agent.SetDestination(EndPos);//目標位置
-				User.ShipCount++;
 			}
 		}
 		else

@@ -155,8 +155,9 @@ public class SoundMgr : MonoSingleton<SoundMgr> {
 		{
 			if (lstAudioClipSE[nSound] != null)
 			{
-				audio.PlayOneShot(lstAudioClipSE[nSound]);
+				audio.clip = lstAudioClipSE[nSound];
 				audio.loop = bLoop;
+				audio.Play();
 				
 				LastPlaySE = Time.time;
 			}
@@ -231,7 +232,7 @@ public class SoundMgr : MonoSingleton<SoundMgr> {
 		
 		while (true)
 		{
-			tmCur += Time.fixedDeltaTime;
+			tmCur += Time.deltaTime;
 			rate = tmCur / tmFade;
 
 			float vol = Mathf.Lerp(start, end, rate);

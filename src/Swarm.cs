@@ -378,6 +378,8 @@ public class Swarm : MonoBehaviour
 								{
 									MonoSingleton<ParticleMgr>.Inst.Execute(EffectType.Missile, SrcPlanet.owner, SrcPlanet.transform.position, DstPlanet.transform.position, Vector3.zero, EffectOffsetType.None);
 									Singleton<StageMgr>.Inst.RemoveCurPlayerInfo(PlanetOwner.My, ItemType.Missile);
+									PickObj = null;
+									TargetObj = null;
 								}
 								else
 								{
@@ -602,6 +604,7 @@ public class Swarm : MonoBehaviour
 				// An enemy target always sits at the last vertex, so it is overwritten here and
 				// the line again ends on the player's planet.
 				Line.SetPosition( LineCount - 1, P.transform.position);
+				PlanetIdxForLine[LineCount - 1] = P.index;
 				
 				TargetIndicator = -1;
 			}

@@ -32,7 +32,7 @@ public class UIMgr : MonoSingleton<UIMgr>
 		
 		LAttack.text = Attack.ToString();
 		
-		CurLabel = LAttack;
+		if(CurObj == null)	CurLabel = LAttack;
 		StartEffect(LAttack.gameObject);
 	}
 	
@@ -42,7 +42,7 @@ public class UIMgr : MonoSingleton<UIMgr>
 		
 		LDefense.text = Defense.ToString();
 		
-		CurLabel = LDefense;
+		if(CurObj == null)	CurLabel = LDefense;
 		StartEffect(LDefense.gameObject);
 	}
 	
@@ -51,7 +51,7 @@ public class UIMgr : MonoSingleton<UIMgr>
 		if(LSpeed == null)	return;
 		
 		LSpeed.text = Speed.ToString();
-		CurLabel = LSpeed;
+		if(CurObj == null)	CurLabel = LSpeed;
 		StartEffect(LSpeed.gameObject);
 	}
 	
@@ -61,7 +61,7 @@ public class UIMgr : MonoSingleton<UIMgr>
 		
 		LMissile.text = Missile.ToString();
 		
-		CurLabel = LMissile;
+		if(CurObj == null)	CurLabel = LMissile;
 		StartEffect(LMissile.gameObject);
 	}
 	

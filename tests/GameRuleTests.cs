@@ -77,6 +77,20 @@ public class GameRuleTests
 	}
 
 	[Fact]
+	public void ShipsThatMeetEachTakeTheOthersAttackOnce()
+	{
+		var me = Start(1);
+		var enemy = Play.Planet(1);
+		enemy.curcapacity = 10;
+		Singleton<StageMgr>.Inst.SetCurPlayerInfo(PlanetOwner.My, ItemType.Defense, 3);
+		Send(enemy, me, 1);
+		Send(me, enemy, 1);
+		Play.Run("wait 0.1");
+		Assert.True(Until(() => Ships(PlanetOwner.Enemy_0) == 0, 5));
+		Assert.Equal(2, Object.FindObjectsOfType<Ship>().Single().defense);
+	}
+
+	[Fact]
 	public void ItemTakenByAShipRaisesTheOwnersAttackAndTheHud()
 	{
 		var me = Start(17);
@@ -161,8 +175,9 @@ public class GameRuleTests
 		float v = bgm.volume;
 		Play.Run("wait 0.3");
 		Assert.InRange(bgm.volume, 0.01f, v - 0.01f);
+		Play.Run("wait 0.4");
 		Assert.True(bgm.isPlaying);
-		Play.Run("wait 0.6");
+		Play.Run("wait 0.2");
 		Assert.Equal(0f, bgm.volume);
 		Assert.False(bgm.isPlaying);
 		Assert.EndsWith("sound: stop BGM/M_POV_Tr01_01 An Idea Pre", Play.Out.ToString().TrimEnd());

@@ -85,6 +85,9 @@ public class PlayTests
 		Assert.Equal(3, LinePoints.Length);
 		Play.Run("release " + Play.At(a));
 		Assert.Empty(LinePoints);
+		Play.Run("press " + Play.At(a), "move " + Play.At(e2), "move " + Play.At(b), "wait 0.5");
+		Assert.Equal(new[] { a.transform.position, b.transform.position }, LinePoints);
+		Play.Run("release " + Play.At(b));
 	}
 
 	[Fact]
@@ -94,6 +97,8 @@ public class PlayTests
 		Planet mine = Play.Planet(0), enemy = Play.Planet(1);
 		enemy.curcapacity = 30;
 		Drag(mine, enemy);
+		Play.Run("press 5 5", "move " + Play.At(enemy), "release " + Play.At(enemy));
+		Assert.Equal(1, Singleton<StageMgr>.Inst.GetCurPlayerInfo(PlanetOwner.My).missile);
 		Drag(mine, enemy);
 		Assert.Equal(0, Singleton<StageMgr>.Inst.GetCurPlayerInfo(PlanetOwner.My).missile);
 		Assert.Equal("0", Host.Find("UIMgr/Missile/Label").GetComponent<UILabel>().text);
@@ -114,6 +119,21 @@ public class PlayTests
 		Play.Run("wait 20");
 		Assert.Equal(PlanetOwner.Enemy_0, neutral.owner);
 		Assert.DoesNotContain("exception:", Play.Out.ToString());
+	}
+
+	[Fact]
+	public void EnemyAiSendsShipsToTheNearestItemNoEnemyHasReached()
+	{
+		Play.Start(21, 10.1f);
+		var items = MonoSingleton<ItemMgr>.Inst.GetItems();
+		Item far = items[0], near = items[1];
+		var enemy = Play.Planet(1).transform.position;
+		far.transform.position = enemy + new Vector3(4f, 0f, 0f);
+		near.transform.position = enemy + new Vector3(2f, 0f, 0f);
+		near.contactenemy = true;
+		MonoSingleton<AIMgr>.Inst.Invoke("InUpdateItem", 0f);
+		Play.Run("wait 0.1");
+		Assert.True(far.contactenemy);
 	}
 
 	[Fact]
@@ -144,6 +164,19 @@ public class PlayTests
 	}
 
 	[Fact]
+	public void WinIsCelebratedOnceThoughTheResultIsCheckedAgainBeforeItsMessage()
+	{
+		Play.Start(1, 5.1f);
+		Play.Planet(1).owner = PlanetOwner.My;
+		Planets.Result();
+		Play.Run("wait 0.5");
+		Planets.Result();
+		Play.Run("wait 1.5");
+		Assert.Equal(MsgBoxType.Win, Box.curmsgboxtype);
+		Assert.Equal(3, Engine.SceneObjects.Count(g => g.name == "Fireworks(Clone)"));
+	}
+
+	[Fact]
 	public void LoseOkAndEscapeFinishReturnToTheLobbyWithoutStars()
 	{
 		Play.Start(1, 5.1f);
@@ -159,6 +192,11 @@ public class PlayTests
 		Assert.Equal(MsgBoxType.Finish, Box.curmsgboxtype);
 		Assert.Equal("Finish?", BoxText);
 		Assert.Contains("MsgBoxMgr/OK", Play.Screen());
+		Play.Run("click MsgBoxMgr/Cancel", "wait 0.1");
+		Assert.StartsWith("Swarm", Application.loadedLevelName);
+		Assert.False(Box.enable);
+		Play.Run("key escape");
+		Assert.Equal("Finish?", BoxText);
 		Play.Run("click MsgBoxMgr/OK", "wait 0.1");
 		Assert.Equal("FrontEnd", Application.loadedLevelName);
 	}
