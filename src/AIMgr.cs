@@ -91,10 +91,10 @@ public class AIMgr : MonoSingleton<AIMgr> {
 
 		for (int i = 0; i < planetCount; i++){
 			Planet planet = planetList[i];
-			if(planet.owner >= PlanetOwner.Ally_0) continue;
+			if(planet.owner >= PlanetOwner.Neutrality) continue;
 			for (int j = 0; j < planetCount; j++) {
 				Planet pplanet = planetList[j];
-				if(planet.owner != pplanet.owner && pplanet.owner != PlanetOwner.None && pplanet.owner < PlanetOwner.Ally_0) {
+				if(planet.owner != pplanet.owner && pplanet.owner != PlanetOwner.My && pplanet.owner < PlanetOwner.Neutrality) {
 					//행성 정보 읽어서 개수에 따라 보낼 함선 수 결정.
 					int cap = pplanet.curcapacity/2;
 					if(planet.curcapacity*planet.defense < cap) {
@@ -121,7 +121,7 @@ public class AIMgr : MonoSingleton<AIMgr> {
 				}
 			}
 
-			if(planet.owner != PlanetOwner.None) {
+			if(planet.owner != PlanetOwner.My) {
 				if(planet.IsFullShip()) {
 					int targetcount = 0;
 					Planet targetplanet = null;
@@ -149,7 +149,7 @@ public class AIMgr : MonoSingleton<AIMgr> {
 				} else if(Singleton<StageMgr>.Inst.GetCurPlayerInfo(planet.owner).missile > 0) {
 					for (int k = 0; k < planetCount; k++) {
 						Planet kplanet = planetList[k];
-						if(kplanet.owner != planet.owner && kplanet.owner < PlanetOwner.Ally_0) {
+						if(kplanet.owner != planet.owner && kplanet.owner < PlanetOwner.Neutrality) {
 							float kp = (float)kplanet.curcapacity/(float)kplanet.maxcapacity;
 							if(kplanet.defense > 1 && kp > 0.3f) {
 								MonoSingleton<ParticleMgr>.Inst.Execute(EffectType.MissileEnemy, planet.owner, 
@@ -185,8 +185,8 @@ public class AIMgr : MonoSingleton<AIMgr> {
 		
         for (int i = 0; i < planetCount; i++) {
 			Planet m_planet = PlanetList[i];
-			if(m_planet.owner >= PlanetOwner.Ally_0) continue;
-			if(m_planet.owner != PlanetOwner.None) {
+			if(m_planet.owner >= PlanetOwner.Neutrality) continue;
+			if(m_planet.owner != PlanetOwner.My) {
 				for (int j = 0; j < MonoSingleton<ItemMgr>.Inst.GetItems().Length; j++) {
 					Item m_item = MonoSingleton<ItemMgr>.Inst.GetItems()[j];
 					if (m_item == null)

@@ -79,7 +79,7 @@ public class LocationObj : MonoBehaviour {
 		// 이전 출격정보가 없다면
 		if( User.StageResult[CurLocationObjIdx] == 0 && User.stageidx+1 != CurLocationObjIdx) 
 		{
-			MonoSingleton<PopUpMgr>.Inst.Execute(PopUpType.No); // 이전 스테이지 팝업
+			MonoSingleton<PopUpMgr>.Inst.Execute(PopUpType.None); // 이전 스테이지 팝업
 			return;
 		}
 		

@@ -474,7 +474,7 @@ public class Planet : MonoBehaviour
 		foreach (AnimationState s in AniStation)
 		{
 			// 0단계 0.2f
-			if( Speed==SpaceStationSpeed.Off )
+			if( Speed==SpaceStationSpeed.Step0 )
 				s.speed				=0.2f;
 			
 			// 1단계 0.4f
@@ -545,7 +545,7 @@ public class Planet : MonoBehaviour
 		
 		if( null!=TLevelup )
 		{
-			if( (int)owner==(int)(PlanetOwner.Me) )
+			if( owner==PlanetOwner.My )
 			{
 				MonoSingleton<ParticleMgr>.Inst.Execute(EffectType.LevelUpMe, transform.position, Vector3.zero, EffectOffsetType.None);
 			}
@@ -621,7 +621,7 @@ public class Planet : MonoBehaviour
 			return;
 		}
 		
-		if( (int)owner==(int)(PlanetOwner.Me) )
+		if( owner==PlanetOwner.My )
 		{
 			TMesh.text					=level.ToString()+"lv\n"+readyship.ToString()+"/"+CurCapacity.ToString();
 			TShadowMesh.text			=TMesh.text;

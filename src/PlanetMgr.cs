@@ -159,7 +159,7 @@ public class PlanetMgr : MonoSingleton<PlanetMgr>
     public bool ResultBingo()
 	{
 		int Rate = 0;
-		if(Planets[0].owner == PlanetOwner.Mine)
+		if(Planets[0].owner == PlanetOwner.My)
 		{
 			if(	Planets[0].owner == Planets[1].owner &&
 				Planets[0].owner == Planets[2].owner &&
@@ -186,7 +186,7 @@ public class PlanetMgr : MonoSingleton<PlanetMgr>
 			}
 		}
 
-		if(	Planets[1].owner == PlanetOwner.Mine &&
+		if(	Planets[1].owner == PlanetOwner.My &&
 			Planets[1].owner == Planets[5].owner &&
 			Planets[1].owner == Planets[9].owner &&
 			Planets[1].owner == Planets[13].owner
@@ -195,7 +195,7 @@ public class PlanetMgr : MonoSingleton<PlanetMgr>
 			Rate++;
 		}
 
-		if(	Planets[2].owner == PlanetOwner.Mine &&
+		if(	Planets[2].owner == PlanetOwner.My &&
 			Planets[2].owner == Planets[6].owner &&
 			Planets[2].owner == Planets[10].owner &&
 			Planets[2].owner == Planets[14].owner
@@ -204,7 +204,7 @@ public class PlanetMgr : MonoSingleton<PlanetMgr>
 			Rate++;
 		}
 
-		if(Planets[3].owner == PlanetOwner.Mine)
+		if(Planets[3].owner == PlanetOwner.My)
 		{
 			if(	Planets[3].owner == Planets[7].owner &&
 				Planets[3].owner == Planets[11].owner &&
@@ -223,7 +223,7 @@ public class PlanetMgr : MonoSingleton<PlanetMgr>
 			}
 		}
 
-		if(	Planets[7].owner == PlanetOwner.Mine &&
+		if(	Planets[7].owner == PlanetOwner.My &&
 			Planets[7].owner == Planets[6].owner &&
 			Planets[7].owner == Planets[5].owner &&
 			Planets[7].owner == Planets[4].owner
@@ -232,7 +232,7 @@ public class PlanetMgr : MonoSingleton<PlanetMgr>
 			Rate++;
 		}
 
-		if(	Planets[11].owner == PlanetOwner.Mine &&
+		if(	Planets[11].owner == PlanetOwner.My &&
 			Planets[11].owner == Planets[10].owner &&
 			Planets[11].owner == Planets[9].owner &&
 			Planets[11].owner == Planets[8].owner
@@ -241,7 +241,7 @@ public class PlanetMgr : MonoSingleton<PlanetMgr>
 			Rate++;
 		}
 
-		if(	Planets[15].owner == PlanetOwner.Mine &&
+		if(	Planets[15].owner == PlanetOwner.My &&
 			Planets[15].owner == Planets[14].owner &&
 			Planets[15].owner == Planets[13].owner &&
 			Planets[15].owner == Planets[12].owner
@@ -307,7 +307,7 @@ public class PlanetMgr : MonoSingleton<PlanetMgr>
 			cnt[(byte)Planets[i].owner]++;
 		}
 
-		if(cnt[(byte)PlanetOwner.Mine]+cnt[(byte)PlanetOwner.Neutrality]+cnt[(byte)PlanetOwner.NPC] == Planets.Count)
+		if(cnt[(byte)PlanetOwner.My]+cnt[(byte)PlanetOwner.Neutrality]+cnt[(byte)PlanetOwner.NPC] == Planets.Count)
 		{
 			StartCoroutine(coDirectWin());
 		}
@@ -322,7 +322,7 @@ public class PlanetMgr : MonoSingleton<PlanetMgr>
             int ecurcapacity = 0;
             for (int i = 0; i < Planets.Count; i++)
             {
-                if (Planets[i].owner == PlanetOwner.Mine)
+                if (Planets[i].owner == PlanetOwner.My)
                 {
                     curcapacity += Planets[i].curcapacity;
                 }

@@ -9,9 +9,5 @@ public enum PlanetOwner
 	NPC,
 	Max,
 
-	Me = My,
-	Mine = My,
-	None = My,
-	Ally_0 = Neutrality,
 	Bomb = NPC,
 }

@@ -16,6 +16,4 @@ public enum PopUpType
 
 	GoogleLogin,
 	Max,
-
-	No = None,
 }

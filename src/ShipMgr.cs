@@ -13,7 +13,7 @@ public class ShipMgr : MonoSingleton<ShipMgr>
 		Ships = new GameObject[5];
 
 		//load
-		Ships[(byte)PlanetOwner.Mine] 		= UtilsUnity.LoadPrefab("Prefabs/OwnShip");
+		Ships[(byte)PlanetOwner.My] 		= UtilsUnity.LoadPrefab("Prefabs/OwnShip");
 		Ships[(byte)PlanetOwner.Enemy_0]	= UtilsUnity.LoadPrefab("Prefabs/EnemyShip0");
 		Ships[(byte)PlanetOwner.Enemy_1]	= UtilsUnity.LoadPrefab("Prefabs/EnemyShip1");
 		Ships[(byte)PlanetOwner.Enemy_2]	= UtilsUnity.LoadPrefab("Prefabs/EnemyShip2");

@@ -5,6 +5,4 @@ public enum SpaceStationSpeed
 	Step2,
 	Step3,
 	Step4,
-
-	Off = Step0,
 }
