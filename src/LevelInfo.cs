@@ -24,17 +24,17 @@ public class PlanetInfo {
     public int FirstCapacity;
     public int MaxCapacity;
     public int Defense;
-    public SpaceStationSpeed StatinSpeed;
+    public SpaceStationSpeed StationSpeed;
     public int LimitPlanetLevel;
     public PlanetInfo(int firstlevel, PlanetOwner owner, int firstcapacity, int maxcapacity, int defense,
-        SpaceStationSpeed statinspeed,
+        SpaceStationSpeed stationspeed,
          int limitplanetlevel) {
         FirstLevel = firstlevel;
         Owner = owner;
         FirstCapacity = firstcapacity;
         MaxCapacity = maxcapacity;
         Defense = defense;
-        StatinSpeed = statinspeed;
+        StationSpeed = stationspeed;
         LimitPlanetLevel = limitplanetlevel;
 
     }

@@ -113,7 +113,7 @@ public class MeshEffectMgr : MonoSingleton<MeshEffectMgr>
         Debug.Log(Type);
 	}
 
-	public void Execute(EffectType Type, GameObject Gbject, string NodeName, Vector3 vRot, EffectOffsetType OffsetType, MeshEffectProcess ProcessType)
+	public void Execute(EffectType Type, GameObject TargetObject, string NodeName, Vector3 vRot, EffectOffsetType OffsetType, MeshEffectProcess ProcessType)
 	{		
 		if((int)Type >= (int)EffectType.Max)
 			return;
@@ -121,14 +121,14 @@ public class MeshEffectMgr : MonoSingleton<MeshEffectMgr>
 		if((int)OffsetType >= (int)EffectOffsetType.Max)
 			return;
 
-		if(Gbject == null)
+		if(TargetObject == null)
 			return;
 
 		Object EObject = GetObject(Singleton<EffectHandler>.Inst.GetEffectName(Type));
 		if(EObject == null)
 			return;
 
-		Vector3 vPos = Gbject.transform.position;
+		Vector3 vPos = TargetObject.transform.position;
 		if(NodeName.Length == 0)
 		{
 			if(OffsetType != EffectOffsetType.None)
@@ -136,7 +136,7 @@ public class MeshEffectMgr : MonoSingleton<MeshEffectMgr>
 		}
 		else
 		{
-			GameObject gameobject = Singleton<EffectHandler>.Inst.GetChildGameObject(Gbject, NodeName);
+			GameObject gameobject = Singleton<EffectHandler>.Inst.GetChildGameObject(TargetObject, NodeName);
 			vPos = gameobject.transform.position;
 
 			if(OffsetType != EffectOffsetType.None)
@@ -153,7 +153,7 @@ public class MeshEffectMgr : MonoSingleton<MeshEffectMgr>
 		Destroy(Effect, Singleton<EffectHandler>.Inst.GetLifeTime(Type));
 
 		EffectInfo EInfo = new EffectInfo();
-		EInfo.TargetObject = Gbject;
+		EInfo.TargetObject = TargetObject;
 		EInfo.EffectObject = Effect;
 		EInfo.NodeName = NodeName;
 		EInfo.OffsetType = OffsetType;

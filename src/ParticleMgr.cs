@@ -76,7 +76,7 @@ public class ParticleMgr : MonoSingleton<ParticleMgr>
 		Destroy(Effect, Singleton<EffectHandler>.Inst.GetLifeTime(Type));
 	}
 
-	public void Execute(EffectType Type, GameObject Gbject, string NodeName, Vector3 Rot, EffectOffsetType OffsetType)
+	public void Execute(EffectType Type, GameObject TargetObject, string NodeName, Vector3 Rot, EffectOffsetType OffsetType)
 	{		
 		if((int)Type >= (int)EffectType.Max)
 			return;
@@ -84,14 +84,14 @@ public class ParticleMgr : MonoSingleton<ParticleMgr>
 		if((int)OffsetType >= (int)EffectOffsetType.Max)
 			return;
 		
-		if(Gbject == null)
+		if(TargetObject == null)
 			return;
 		
 		Object EObject = GetObject(Singleton<EffectHandler>.Inst.GetEffectName(Type));
 		if(EObject == null)
 			return;
 
-		Vector3 Pos = Gbject.transform.position;
+		Vector3 Pos = TargetObject.transform.position;
 		if(NodeName.Length == 0)
 		{
 			if(OffsetType != EffectOffsetType.None)
@@ -99,7 +99,7 @@ public class ParticleMgr : MonoSingleton<ParticleMgr>
 		}
 		else
 		{
-			GameObject gameobject = Singleton<EffectHandler>.Inst.GetChildGameObject(Gbject, NodeName);
+			GameObject gameobject = Singleton<EffectHandler>.Inst.GetChildGameObject(TargetObject, NodeName);
 			Pos = gameobject.transform.position;
 
 			if(OffsetType != EffectOffsetType.None)
@@ -118,7 +118,7 @@ public class ParticleMgr : MonoSingleton<ParticleMgr>
 		Destroy(Effect, Singleton<EffectHandler>.Inst.GetLifeTime(Type));
 		
 		EffectInfo EInfo = new EffectInfo();
-		EInfo.TargetObject = Gbject;
+		EInfo.TargetObject = TargetObject;
 		EInfo.EffectObject = Effect;
 		EInfo.NodeName = NodeName;
 		EInfo.OffsetType = OffsetType;

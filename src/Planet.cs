@@ -453,7 +453,7 @@ public class Planet : MonoBehaviour
 			curcapacity++;
 	}
 	
-	public Vector3 GetStationLocalPos()
+	public Vector3 GetStationPos()
 	{
 		if( null!=TrnStation )
 			return TrnStation.position;

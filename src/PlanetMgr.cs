@@ -395,7 +395,7 @@ public class PlanetMgr : MonoSingleton<PlanetMgr>
         p.maxcapacity = pi.MaxCapacity;
         p.curcapacity = pi.FirstCapacity;
         p.defense = pi.Defense;
-        p.SetStationRotSpeed(pi.StatinSpeed);
+        p.SetStationRotSpeed(pi.StationSpeed);
         p.limitlevel = pi.LimitPlanetLevel;
         p.level = pi.FirstLevel;
         p.index = planetindex++;

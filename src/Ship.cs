@@ -179,33 +179,33 @@ public class Ship : MonoBehaviour
 			// Both ships get this message; the one with the lower owner settles the fight for both.
 			if( owner<CurShip.owner )
 			{
-				int A = 0;
-				int B = 0;
-				int aA = 0;
-				int aB = 0;
+				int MyAttack = 0;
+				int MyDefense = 0;
+				int OtherAttack = 0;
+				int OtherDefense = 0;
 				
 				if (special == true)
-					A = Singleton<StageMgr>.Inst.GetCurPlayerInfo(owner).attack * 2;
+					MyAttack = Singleton<StageMgr>.Inst.GetCurPlayerInfo(owner).attack * 2;
 				else
-					A = Singleton<StageMgr>.Inst.GetCurPlayerInfo(owner).attack;
+					MyAttack = Singleton<StageMgr>.Inst.GetCurPlayerInfo(owner).attack;
 				
 				if (special == true)
-					B = defense * 2;
+					MyDefense = defense * 2;
 				else
-					B = defense;
+					MyDefense = defense;
 				
 				if (CurShip.special == true)
-					aA = Singleton<StageMgr>.Inst.GetCurPlayerInfo(CurShip.owner).attack * 2;
+					OtherAttack = Singleton<StageMgr>.Inst.GetCurPlayerInfo(CurShip.owner).attack * 2;
 				else
-					aA = Singleton<StageMgr>.Inst.GetCurPlayerInfo(CurShip.owner).attack;
+					OtherAttack = Singleton<StageMgr>.Inst.GetCurPlayerInfo(CurShip.owner).attack;
 				
 				if (CurShip.special == true)
-					aB = CurShip.defense * 2;
+					OtherDefense = CurShip.defense * 2;
 				else
-					aB = CurShip.defense;
+					OtherDefense = CurShip.defense;
 				
-				defense = B - aA;
-				CurShip.defense = aB - A;
+				defense = MyDefense - OtherAttack;
+				CurShip.defense = OtherDefense - MyAttack;
 			}
 		}
 	}

@@ -31,7 +31,7 @@ public class ShipMgr : MonoSingleton<ShipMgr>
 
 		//船instance
 		GameObject ShipObj = null;
-        ShipObj = (GameObject)Instantiate(Ships[(byte)Owner], P.GetStationLocalPos(), Quaternion.identity);
+        ShipObj = (GameObject)Instantiate(Ships[(byte)Owner], P.GetStationPos(), Quaternion.identity);
 
 		if(ShipObj == null)
 		{

@@ -7,37 +7,37 @@ public partial class StageInfo
 {
 	public void LoadStage051_060(int nextstageidx)
 	{
-		int swron=0;
+		int planetindex=0;
 		
 		if(nextstageidx == 51){
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step0, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step1, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step2, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step3, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step0, 5), true);
 			
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step1, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step2, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step3, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step0, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step1, 5), true);
 				
 			Singleton<StageMgr>.Inst.SetCurPlayerInfo(PlanetOwner.My, ItemType.Missile, 1);			
@@ -45,34 +45,34 @@ public partial class StageInfo
 			
 			
 		}else if(nextstageidx == 52){
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step0, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step1, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step2, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step3, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step0, 5), true);
 			
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(2, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step1, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(2, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step2, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(2, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step3, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(2, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step0, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(2, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step1, 5), true);
 				
 			Singleton<StageMgr>.Inst.SetCurPlayerInfo(PlanetOwner.My, ItemType.Missile, 2);			
@@ -83,94 +83,94 @@ public partial class StageInfo
 			MonoSingleton<BlackHoleMgr>.Inst.MakeBlackHole(0.0f, 5, iTween.LoopType.pingPong, "path9");							
 
 		}else if(nextstageidx == 53){
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(5, PlanetOwner.My, 40, 50, 1, SpaceStationSpeed.Step0, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step1, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step2, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step3, 5), true);	
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step0, 5), true);	
 			
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step1, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step2, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step3, 5), true);	
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step0, 5), true);
 		
 		}else if(nextstageidx == 54){
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(5, PlanetOwner.Enemy_0, 40, 50, 1, SpaceStationSpeed.Step0, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step1, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step2, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step3, 5), true);	
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step0, 5), true);	
 			
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step1, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step2, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step3, 5), true);	
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step0, 5), true);
 		
 		}else if(nextstageidx == 55){
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step0, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step1, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(0, PlanetOwner.Neutrality, 1, 50, 1, SpaceStationSpeed.Step2, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_1, 1, 50, 1, SpaceStationSpeed.Step3, 5), true);	
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(0, PlanetOwner.Neutrality, 1, 50, 1, SpaceStationSpeed.Step0, 5), true);	
 			
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_2, 1, 50, 1, SpaceStationSpeed.Step1, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(0, PlanetOwner.Neutrality, 1, 50, 1, SpaceStationSpeed.Step2, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_3, 1, 50, 1, SpaceStationSpeed.Step3, 5), true);	
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(0, PlanetOwner.Neutrality, 1, 50, 1, SpaceStationSpeed.Step0, 5), true);
 		
 		}else if(nextstageidx == 56){
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step0, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step1, 5), true);
 						
 			MonoSingleton<PlanetMgr>.Inst.MakeDeathStar(0.0f, 5, iTween.LoopType.pingPong, "path4",
@@ -182,14 +182,14 @@ public partial class StageInfo
 			MonoSingleton<ItemMgr>.Inst.ActiveItem(5.0f, 25, ItemTable.A, ItemType.Max, -1);
 
 		}else if(nextstageidx == 57){
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step0, 5), true);
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step2, 5), true);
 
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step1, 5), true);
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step3, 5), true);
 				
 			MonoSingleton<PlanetMgr>.Inst.MakeDeathStar(0.0f, 5, iTween.LoopType.pingPong, "path4",
@@ -201,9 +201,9 @@ public partial class StageInfo
 			MonoSingleton<ItemMgr>.Inst.ActiveItem(5.0f, 25, ItemTable.A, ItemType.Max, -1);
 
 		}else if(nextstageidx == 58){
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step0, 5), true);
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_0, 10, 50, 1, SpaceStationSpeed.Step3, 5), true);
 								
 			MonoSingleton<PlanetMgr>.Inst.MakeDeathStar(4.0f, 3, iTween.LoopType.loop, "path7",
@@ -222,13 +222,13 @@ public partial class StageInfo
 			MonoSingleton<ItemMgr>.Inst.ActiveItem(5.0f, 25, ItemTable.A, ItemType.Max, -1);
 
 		}else if(nextstageidx == 59){
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 1, 50, 1, SpaceStationSpeed.Step0, 5), true);
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_0, 1, 50, 1, SpaceStationSpeed.Step3, 5), true);
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_1, 1, 50, 1, SpaceStationSpeed.Step3, 5), true);
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_2, 1, 50, 1, SpaceStationSpeed.Step3, 5), true);
 			
 			MonoSingleton<PlanetMgr>.Inst.MakeDeathStar(4.0f, 3, iTween.LoopType.loop, "path6",
@@ -248,13 +248,13 @@ public partial class StageInfo
 			MonoSingleton<ItemMgr>.Inst.ActiveItem(5.0f, 25, ItemTable.A, ItemType.Max, -1);
 
 		}else if(nextstageidx == 60){
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.My, 6, 50, 1, SpaceStationSpeed.Step0, 6), true);
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_0, 10, 50, 1, SpaceStationSpeed.Step3, 6), true);
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_1, 10, 50, 1, SpaceStationSpeed.Step3, 6), true);
-			MonoSingleton<PlanetMgr>.Inst.MakePlanet(swron++,
+			MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++,
 				new PlanetInfo(1, PlanetOwner.Enemy_2, 10, 50, 1, SpaceStationSpeed.Step3, 6), true);
 
 			MonoSingleton<PlanetMgr>.Inst.MakeDeathStar(5.0f, 3, iTween.LoopType.loop, "path6",

@@ -5,82 +5,82 @@ public partial class StageInfo
 
     public void LoadStage071_080(int nextstageidx)
     {
-        int count = 0;
+        int planetindex = 0;
 
         if (nextstageidx == 71)
         {
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 1, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);   
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)1, PlanetOwner.My, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);                                       
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)1, PlanetOwner.Enemy_0, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);                                  
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 1, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);   
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.My, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);                                       
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_0, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);                                  
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
 
 
             MonoSingleton<BlackHoleMgr>.Inst.MakeBlackHole(5f, 3, "dpath2");
         }
         else if (nextstageidx == 72)
         {
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 1, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)1, PlanetOwner.My, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)1, PlanetOwner.Enemy_0, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)1, PlanetOwner.Enemy_1, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)1, PlanetOwner.Enemy_2, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)1, PlanetOwner.Enemy_3, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 1, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.My, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_0, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_1, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_2, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_3, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
 
             MonoSingleton<BlackHoleMgr>.Inst.MakeBlackHole(5f, 3, "dpath2");
         }
         else if (nextstageidx == 73)
         {
 
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 1, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)1, PlanetOwner.My, 6, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)1, PlanetOwner.Enemy_0, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)1, PlanetOwner.Enemy_1, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)1, PlanetOwner.Enemy_2, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)1, PlanetOwner.Enemy_3, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 1, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.My, 6, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_0, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_1, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_2, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_3, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
 
             MonoSingleton<BlackHoleMgr>.Inst.MakeBlackHole(5f, 3, "dpath2");
             MonoSingleton<BlackHoleMgr>.Inst.MakeBlackHole(5f, 3, "dpath3");
@@ -96,35 +96,35 @@ public partial class StageInfo
 
             byte maxCount = 20;
 
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)1, PlanetOwner.My, 1, maxCount, 1, SpaceStationSpeed.Step0, bhtype), true);   
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.My, 1, maxCount, 1, SpaceStationSpeed.Step0, bhtype), true);   
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, bhtype), true);
 
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, bhtype), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, bhtype), true);            
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, bhtype), true);            
             
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, bhtype), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, bhtype), true);
             
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, bhtype), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, bhtype), true);            
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, bhtype), true);            
             
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, bhtype), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, bhtype), true);
 
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)1, PlanetOwner.Enemy_0, 0x01, maxCount, 1, SpaceStationSpeed.Step2, bhtype), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, bhtype), true);            
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_0, 0x01, maxCount, 1, SpaceStationSpeed.Step2, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, bhtype), true);            
             
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, bhtype), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, bhtype), true);
             
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, bhtype), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, bhtype), true);   
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, bhtype), true);   
             
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, bhtype), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, bhtype), true);
 
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, bhtype), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, bhtype), true);
                                                                                          
             if (nextstageidx == 77)
             {
@@ -153,26 +153,26 @@ public partial class StageInfo
             
             byte maxCount = 20;
             
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)1, PlanetOwner.My, 1, maxCount, 1, SpaceStationSpeed.Step0, 7), true);   
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)1, PlanetOwner.Enemy_0, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);   
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)1, PlanetOwner.Enemy_1, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);   
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.My, 1, maxCount, 1, SpaceStationSpeed.Step0, 7), true);   
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_0, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);   
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_1, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);   
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);
 
             if (nextstageidx == 78)
             {
@@ -189,26 +189,26 @@ public partial class StageInfo
             
             byte maxCount = 20;
             
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)1, PlanetOwner.My, 1, maxCount, 1, SpaceStationSpeed.Step0, 7), true);   
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)1, PlanetOwner.Enemy_0, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);   
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)1, PlanetOwner.Enemy_1, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);   
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)1, PlanetOwner.Enemy_2, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(count++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);   
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.My, 1, maxCount, 1, SpaceStationSpeed.Step0, 7), true);   
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_0, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);   
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_1, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);   
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_2, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);   
 
             if (nextstageidx == 79)
             {

@@ -525,30 +525,30 @@ public class Swarm : MonoBehaviour
 		// both end together. The move's completion calls OnDirectFinished.
 		iTween.RotateTo(CameraWorld.gameObject, iTween.Hash("x", 90f, "y", 90f, "delay", 1.0f, "time", 4.0f, "easetype", iTween.EaseType.linear));
 		
-		var DepatxyPosition = new Vector3(0f, 50f, 0f);
+		var CameraEndPos = new Vector3(0f, 50f, 0f);
 		// Certain stage ranges get their own camera end position. All of them keep a height of 50.
 		if( User.curstageidx >= 74 && User.curstageidx <= 80 )
 		{
-			DepatxyPosition = new Vector3(26f, 50f, 31f);
+			CameraEndPos = new Vector3(26f, 50f, 31f);
 		}
 		else if( User.curstageidx >= 61 && User.curstageidx <= 65 )
 		{
-			DepatxyPosition = new Vector3(27f, 50f, 27f);
+			CameraEndPos = new Vector3(27f, 50f, 27f);
 		}
 		else if( ( User.curstageidx >= 81 && User.curstageidx <= 85 ) || User.curstageidx == 90 )
 		{
-			DepatxyPosition = new Vector3(27f, 50f, 25f);
+			CameraEndPos = new Vector3(27f, 50f, 25f);
 		}
 		else if( User.curstageidx == 99 )
 		{
-			DepatxyPosition = new Vector3(20f, 50f, 10f);
+			CameraEndPos = new Vector3(20f, 50f, 10f);
 		}
 		else
 		{
-			DepatxyPosition = new Vector3(20f, 50f, 20f);
+			CameraEndPos = new Vector3(20f, 50f, 20f);
 		}
 		
-		iTween.MoveTo(CameraWorld.gameObject, iTween.Hash("position", DepatxyPosition, "delay", 1.0f, "time", 4.0f, "easetype", iTween.EaseType.linear, "oncompletetarget", this.gameObject, 
+		iTween.MoveTo(CameraWorld.gameObject, iTween.Hash("position", CameraEndPos, "delay", 1.0f, "time", 4.0f, "easetype", iTween.EaseType.linear, "oncompletetarget", this.gameObject, 
 			"oncomplete", "OnDirectFinished"));
 	}
 	
