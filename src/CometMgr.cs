@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Xml.Serialization;
 
 public class CometMgr : MonoSingleton<CometMgr>
 {
@@ -18,20 +17,20 @@ public class CometMgr : MonoSingleton<CometMgr>
 		CometPath = new string[3];
 		CometObj = new GameObject[3];
 
-		CometPath[0] = "Prefabs/Comet0";
-		CometPath[1] = "Prefabs/Comet1";
-		CometPath[2] = "Prefabs/Comet2";
+		CometPath[(int)CometType.A] = "Prefabs/Comet0";
+		CometPath[(int)CometType.B] = "Prefabs/Comet1";
+		CometPath[(int)CometType.C] = "Prefabs/Comet2";
 
 
-		CometObj[(int)CometType.A] = (GameObject)UtilsUnity.LoadPrefab(CometPath[(int)CometType.A]);
+		CometObj[(int)CometType.A] = UtilsUnity.LoadPrefab(CometPath[(int)CometType.A]);
 		if (CometObj[(int)CometType.A] == null)
 			Debug.LogError("CometObj[(int)CometType.A] == null");
 
-		CometObj[(int)CometType.B] = (GameObject)UtilsUnity.LoadPrefab(CometPath[(int)CometType.B]);
+		CometObj[(int)CometType.B] = UtilsUnity.LoadPrefab(CometPath[(int)CometType.B]);
 		if (CometObj[(int)CometType.B] == null)
 			Debug.LogError("CometObj[(int)CometType.B] == null");
 
-		CometObj[(int)CometType.C] = (GameObject)UtilsUnity.LoadPrefab(CometPath[(int)CometType.C]);
+		CometObj[(int)CometType.C] = UtilsUnity.LoadPrefab(CometPath[(int)CometType.C]);
 		if (CometObj[(int)CometType.C] == null)
 			Debug.LogError("CometObj[(int)CometType.C] == null");
 	}

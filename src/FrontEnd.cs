@@ -177,7 +177,7 @@ public class FrontEnd : UnityEngine.MonoBehaviour {
 	{
 		Pressed = true;
 		
-		PrevPos = Input.mousePosition - -CameraWorld.transform.localPosition;
+		PrevPos = Input.mousePosition + CameraWorld.transform.localPosition;
 	}
 	public void OnRelease()
 	{
@@ -275,10 +275,10 @@ public class FrontEnd : UnityEngine.MonoBehaviour {
 	void MakeLimitXY(){
 		int width = MaxWidth - (int)(720*CameraWorld.orthographicSize);
 		int height = MaxHeight - (int)(1280*CameraWorld.orthographicSize);
-		MinX = (int)(width/2);
-		MaxX = (int)(width/2);
-		MinY = (int)(height/2);
-		MaxY = (int)(height/2);
+		MinX = width/2;
+		MaxX = width/2;
+		MinY = height/2;
+		MaxY = height/2;
 		Vector3 target = CameraWorld.transform.localPosition;
 		if(-MinX>target.x)
 		{

@@ -111,10 +111,10 @@ public class ItemMgr : MonoSingleton<ItemMgr>
 							int forcedlocation = -1)
 	{
 		BaseItems 	= new GameObject[(int)ItemType.Max];
-		BaseItems[(int)ItemType.Attack]		= (GameObject)UtilsUnity.LoadPrefab("Prefabs/ItemAttack");
-		BaseItems[(int)ItemType.Defense]	= (GameObject)UtilsUnity.LoadPrefab("Prefabs/ItemDefense");
-		BaseItems[(int)ItemType.Speed]		= (GameObject)UtilsUnity.LoadPrefab("Prefabs/ItemSpeed");
-		BaseItems[(int)ItemType.Missile]	= (GameObject)UtilsUnity.LoadPrefab("Prefabs/ItemMissile");
+		BaseItems[(int)ItemType.Attack]		= UtilsUnity.LoadPrefab("Prefabs/ItemAttack");
+		BaseItems[(int)ItemType.Defense]	= UtilsUnity.LoadPrefab("Prefabs/ItemDefense");
+		BaseItems[(int)ItemType.Speed]		= UtilsUnity.LoadPrefab("Prefabs/ItemSpeed");
+		BaseItems[(int)ItemType.Missile]	= UtilsUnity.LoadPrefab("Prefabs/ItemMissile");
 		
 		Items 			= new Item[MaxItems];
 		ItemInfo.Reset(tableidx);

@@ -88,10 +88,10 @@ public class MeshEffectMgr : MonoSingleton<MeshEffectMgr>
 	 */
 	public void Execute(EffectType Type, Vector3 vPos, Vector3 vRot, EffectOffsetType OffsetType)
 	{
-		if((int)Type >= (int)EffectType.Max)
+		if(Type >= EffectType.Max)
 			return;
 
-		if((int)OffsetType >= (int)EffectOffsetType.Max)
+		if(OffsetType >= EffectOffsetType.Max)
 			return;
 
 		Object EObject = GetObject(Singleton<EffectHandler>.Inst.GetEffectName(Type));
@@ -115,10 +115,10 @@ public class MeshEffectMgr : MonoSingleton<MeshEffectMgr>
 
 	public void Execute(EffectType Type, GameObject TargetObject, string NodeName, Vector3 vRot, EffectOffsetType OffsetType, MeshEffectProcess ProcessType)
 	{		
-		if((int)Type >= (int)EffectType.Max)
+		if(Type >= EffectType.Max)
 			return;
 		
-		if((int)OffsetType >= (int)EffectOffsetType.Max)
+		if(OffsetType >= EffectOffsetType.Max)
 			return;
 
 		if(TargetObject == null)
@@ -170,7 +170,7 @@ public class MeshEffectMgr : MonoSingleton<MeshEffectMgr>
 		if(EffectInfoList == null || EffectInfoList.Count == 0)
 			return false;
 		
-		if((int)Type >= (int)EffectType.Max)
+		if(Type >= EffectType.Max)
 			return false;
 		
 		foreach(EffectInfo EInfo in EffectInfoList)
@@ -198,7 +198,7 @@ public class MeshEffectMgr : MonoSingleton<MeshEffectMgr>
 		if(EffectInfoList == null || EffectInfoList.Count == 0)
 			return;
 		
-		if((int)Type >= (int)EffectType.Max)
+		if(Type >= EffectType.Max)
 			return;
 
 		foreach(EffectInfo EInfo in EffectInfoList)

@@ -52,10 +52,10 @@ public class ParticleMgr : MonoSingleton<ParticleMgr>
 	//-------------------------------------------------------------------------
 	public void Execute(EffectType Type, Vector3 Pos, Vector3 Rot, EffectOffsetType OffsetType)
 	{
-		if((int)Type >= (int)EffectType.Max)
+		if(Type >= EffectType.Max)
 			return;
 
-		if((int)OffsetType >= (int)EffectOffsetType.Max)
+		if(OffsetType >= EffectOffsetType.Max)
 			return;
 		
 		Object EObject = GetObject(Singleton<EffectHandler>.Inst.GetEffectName(Type));
@@ -78,10 +78,10 @@ public class ParticleMgr : MonoSingleton<ParticleMgr>
 
 	public void Execute(EffectType Type, GameObject TargetObject, string NodeName, Vector3 Rot, EffectOffsetType OffsetType)
 	{		
-		if((int)Type >= (int)EffectType.Max)
+		if(Type >= EffectType.Max)
 			return;
 		
-		if((int)OffsetType >= (int)EffectOffsetType.Max)
+		if(OffsetType >= EffectOffsetType.Max)
 			return;
 		
 		if(TargetObject == null)
@@ -131,10 +131,10 @@ public class ParticleMgr : MonoSingleton<ParticleMgr>
 
 	public void Execute(EffectType Type, PlanetOwner Owner, Vector3 StartPos, Vector3 EndPos, Vector3 vRot, EffectOffsetType OffsetType)
 	{
-		if((int)Type >= (int)EffectType.Max)
+		if(Type >= EffectType.Max)
 			return;
 		
-		if((int)OffsetType >= (int)EffectOffsetType.Max)
+		if(OffsetType >= EffectOffsetType.Max)
 			return;
 		
 		Object EObject = GetObject(Singleton<EffectHandler>.Inst.GetEffectName(Type));

@@ -108,7 +108,7 @@ public class Planet : MonoBehaviour
 		
 		set
 		{
-			if( (int)owner>=(int)PlanetOwner.Neutrality )
+			if( owner>=PlanetOwner.Neutrality )
 				return;
 			
 			if( value>maxcapacity )

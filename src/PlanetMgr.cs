@@ -6,7 +6,7 @@ using System.Collections.Generic;
 public class PlanetMgr : MonoSingleton<PlanetMgr>
 {
 	[SerializeField] Transform Objs;
-	[SerializeField] Material[] MatPlanet = new Material[7];
+	[SerializeField] Material[] MatPlanet = new Material[(int)PlanetOwner.Max];
 
 	private List<Planet> Planets;
 	private GameObject MovePlanet;
@@ -297,7 +297,7 @@ public class PlanetMgr : MonoSingleton<PlanetMgr>
 				return;
 		}
 
-		byte[] cnt = new byte[7];
+		byte[] cnt = new byte[(int)PlanetOwner.Max];
 		for(int i = 0; i < Planets.Count; i++)
 		{
 			if(Planets[i].owner == PlanetOwner.Max)

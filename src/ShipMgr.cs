@@ -30,8 +30,7 @@ public class ShipMgr : MonoSingleton<ShipMgr>
 		}
 
 		//船instance
-		GameObject ShipObj = null;
-        ShipObj = (GameObject)Instantiate(Ships[(byte)Owner], P.GetStationPos(), Quaternion.identity);
+		GameObject ShipObj = (GameObject)Instantiate(Ships[(byte)Owner], P.GetStationPos(), Quaternion.identity);
 
 		if(ShipObj == null)
 		{
@@ -52,7 +51,7 @@ public class ShipMgr : MonoSingleton<ShipMgr>
 		//暴発
 		if(P.level > 0)
 		{
-			int rate = UnityEngine.Random.Range(0, (int)((1000/P.level)));//1000/20 , 1/50
+			int rate = UnityEngine.Random.Range(0, 1000/P.level);//1000/20 , 1/50
 			if(rate == 0)
 			{
 				Behaviour h = ShipObj.GetComponent("Halo") as Behaviour;
@@ -79,11 +78,11 @@ public class ShipMgr : MonoSingleton<ShipMgr>
 				//速度
 				if(S.special)
 				{
-					Agent.speed = (float)(Singleton<StageMgr>.Inst.GetCurPlayerInfo(Owner).speed * 2 + 1.0f);
+					Agent.speed = Singleton<StageMgr>.Inst.GetCurPlayerInfo(Owner).speed * 2 + 1.0f;
 				}
 				else
 				{
-					Agent.speed = (float)(Singleton<StageMgr>.Inst.GetCurPlayerInfo(Owner).speed + 1.0f);
+					Agent.speed = Singleton<StageMgr>.Inst.GetCurPlayerInfo(Owner).speed + 1.0f;
 				}
 
 				Agent.SetDestination(EndPos);//目標位置

@@ -27,9 +27,9 @@ public class SoundMgr : MonoSingleton<SoundMgr> {
 		"SE/Cancel",
 	};
 	
-	private AudioClip[] lstAudioClipSE	= new AudioClip[13];
-	private AudioClip[] lstAudioClipBGM	= new AudioClip[1];
-	private AudioSource[] lstAudioSourceBGM = new AudioSource[1];
+	private AudioClip[] lstAudioClipSE	= new AudioClip[(int)SoundEffect.Max];
+	private AudioClip[] lstAudioClipBGM	= new AudioClip[(int)BackGroundMusic.Max];
+	private AudioSource[] lstAudioSourceBGM = new AudioSource[(int)BackGroundMusic.Max];
 	
 	private bool BGMOnOff = true;
 	private bool SEOnOff = true;
@@ -58,7 +58,7 @@ public class SoundMgr : MonoSingleton<SoundMgr> {
 		for (int i = 0; i < lstBGM.Length; ++i)
 		{
 			lstAudioClipBGM[i] = Load_AudioClip(lstBGM[i]);
-			lstAudioSourceBGM[i] = gameObject.AddComponent<AudioSource>() as AudioSource;
+			lstAudioSourceBGM[i] = gameObject.AddComponent<AudioSource>();
 			lstAudioSourceBGM[i].Stop();
 			lstAudioSourceBGM[i].clip = lstAudioClipBGM[i];
 			lstAudioSourceBGM[i].loop = false;
@@ -211,9 +211,9 @@ public class SoundMgr : MonoSingleton<SoundMgr> {
 
 	private IEnumerator FadeBGM_Func(object[] param)
 	{
-		BackGroundMusic eSound = (BackGroundMusic)((int)param[0]);	
+		BackGroundMusic eSound = (BackGroundMusic)param[0];	
 		float tmFade = (float)param[1];
-		Fade fadeType = (Fade)((int)param[2]);
+		Fade fadeType = (Fade)param[2];
 		
 		float start = (fadeType == Fade.In) ? 0 : 1;
 		float end = (fadeType == Fade.In) ? 1 : 0;
@@ -224,8 +224,7 @@ public class SoundMgr : MonoSingleton<SoundMgr> {
 			yield break;
 		}
 		
-		float cur = lstAudioSourceBGM[(int)eSound].volume;
-		start = cur;
+		start = lstAudioSourceBGM[(int)eSound].volume;
 		
 		float rate = 0.0f;
 		float tmCur = 0.0f;

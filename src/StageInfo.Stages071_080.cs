@@ -9,78 +9,78 @@ public partial class StageInfo
 
         if (nextstageidx == 71)
         {
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 1, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);   
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.My, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);                                       
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_0, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);                                  
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, (byte)0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);   
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.My, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);                                       
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_0, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);                                  
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
 
 
             MonoSingleton<BlackHoleMgr>.Inst.MakeBlackHole(5f, 3, "dpath2");
         }
         else if (nextstageidx == 72)
         {
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 1, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.My, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_0, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_1, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_2, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_3, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.My, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_0, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_1, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_2, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_3, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
 
             MonoSingleton<BlackHoleMgr>.Inst.MakeBlackHole(5f, 3, "dpath2");
         }
         else if (nextstageidx == 73)
         {
 
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 1, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.My, 6, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_0, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_1, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_2, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_3, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)40, 0x01, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.My, 6, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_0, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_1, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_2, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_3, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, 40, 1, SpaceStationSpeed.Step1, 7), true);
 
             MonoSingleton<BlackHoleMgr>.Inst.MakeBlackHole(5f, 3, "dpath2");
             MonoSingleton<BlackHoleMgr>.Inst.MakeBlackHole(5f, 3, "dpath3");
@@ -96,35 +96,35 @@ public partial class StageInfo
 
             byte maxCount = 20;
 
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.My, 1, maxCount, 1, SpaceStationSpeed.Step0, bhtype), true);   
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.My, 1, maxCount, 1, SpaceStationSpeed.Step0, bhtype), true);   
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step1, bhtype), true);
 
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, bhtype), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, bhtype), true);            
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step2, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step3, bhtype), true);            
             
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, bhtype), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step0, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step1, bhtype), true);
             
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, bhtype), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, bhtype), true);            
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step2, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step3, bhtype), true);            
             
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, bhtype), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step0, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step1, bhtype), true);
 
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_0, 0x01, maxCount, 1, SpaceStationSpeed.Step2, bhtype), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, bhtype), true);            
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_0, 1, maxCount, 1, SpaceStationSpeed.Step2, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step3, bhtype), true);            
             
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, bhtype), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step0, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step1, bhtype), true);
             
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, bhtype), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, bhtype), true);   
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step2, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step3, bhtype), true);   
             
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, bhtype), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step0, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step1, bhtype), true);
 
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, bhtype), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step2, bhtype), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step3, bhtype), true);
                                                                                          
             if (nextstageidx == 77)
             {
@@ -139,10 +139,10 @@ public partial class StageInfo
                 Singleton<StageMgr>.Inst.SetCurPlayerInfo(PlanetOwner.Enemy_0, ItemType.Missile, 5);
                 MonoSingleton<CometMgr>.Inst.MakeComet(0f, 10, CometType.C, iTween.LoopType.loop, "fpath0");
 
-                MonoSingleton<PlanetMgr>.Inst.MakeDeathStar(0f, new Vector3(9.8f, 0f, 15.1f), new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)50, 0x01, SpaceStationSpeed.Step3, 8), false);
-                MonoSingleton<PlanetMgr>.Inst.MakeDeathStar(0f, new Vector3(10.1f, 0f, 49.2f), new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)50, 0x01, SpaceStationSpeed.Step3, 8), false);
-                MonoSingleton<PlanetMgr>.Inst.MakeDeathStar(0f, new Vector3(43.7459f, 0f, 48.6f), new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)50, 0x01, SpaceStationSpeed.Step3, 8), false);
-                MonoSingleton<PlanetMgr>.Inst.MakeDeathStar(0f, new Vector3(43.8f, 0f, 15.1f), new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, (byte)50, 0x01, SpaceStationSpeed.Step3, 8), false);
+                MonoSingleton<PlanetMgr>.Inst.MakeDeathStar(0f, new Vector3(9.8f, 0f, 15.1f), new PlanetInfo(0, PlanetOwner.Neutrality, 1, 50, 1, SpaceStationSpeed.Step3, 8), false);
+                MonoSingleton<PlanetMgr>.Inst.MakeDeathStar(0f, new Vector3(10.1f, 0f, 49.2f), new PlanetInfo(0, PlanetOwner.Neutrality, 1, 50, 1, SpaceStationSpeed.Step3, 8), false);
+                MonoSingleton<PlanetMgr>.Inst.MakeDeathStar(0f, new Vector3(43.7459f, 0f, 48.6f), new PlanetInfo(0, PlanetOwner.Neutrality, 1, 50, 1, SpaceStationSpeed.Step3, 8), false);
+                MonoSingleton<PlanetMgr>.Inst.MakeDeathStar(0f, new Vector3(43.8f, 0f, 15.1f), new PlanetInfo(0, PlanetOwner.Neutrality, 1, 50, 1, SpaceStationSpeed.Step3, 8), false);
 
             }
 
@@ -153,26 +153,26 @@ public partial class StageInfo
             
             byte maxCount = 20;
             
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.My, 1, maxCount, 1, SpaceStationSpeed.Step0, 7), true);   
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_0, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);   
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_1, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);   
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.My, 1, maxCount, 1, SpaceStationSpeed.Step0, 7), true);   
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step3, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_0, 1, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step3, 7), true);   
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_1, 1, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step3, 7), true);   
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step3, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step3, 7), true);
 
             if (nextstageidx == 78)
             {
@@ -189,26 +189,26 @@ public partial class StageInfo
             
             byte maxCount = 20;
             
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.My, 1, maxCount, 1, SpaceStationSpeed.Step0, 7), true);   
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_0, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);   
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_1, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);   
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)1, PlanetOwner.Enemy_2, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
-            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo((byte)0, PlanetOwner.Neutrality, 0x01, maxCount, 1, SpaceStationSpeed.Step3, 7), true);   
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.My, 1, maxCount, 1, SpaceStationSpeed.Step0, 7), true);   
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step3, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_0, 1, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step3, 7), true);   
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_1, 1, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step3, 7), true);   
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(1, PlanetOwner.Enemy_2, 1, maxCount, 1, SpaceStationSpeed.Step3, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step0, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step1, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step2, 7), true);
+            MonoSingleton<PlanetMgr>.Inst.MakePlanet(planetindex++, new PlanetInfo(0, PlanetOwner.Neutrality, 1, maxCount, 1, SpaceStationSpeed.Step3, 7), true);   
 
             if (nextstageidx == 79)
             {

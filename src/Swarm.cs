@@ -519,7 +519,7 @@ public class Swarm : MonoBehaviour
 	
 	void PlayStart()
 	{
-		CameraWorld.transform.localPosition = new Vector3(0.0f,0.0f,0.0f);
+		CameraWorld.transform.localPosition = Vector3.zero;
 		CameraWorld.transform.localEulerAngles = new Vector3(-50f,0,0);
 		// The rotation and the move share a one-second delay and a four-second linear time, so
 		// both end together. The move's completion calls OnDirectFinished.
