@@ -1,10 +1,3 @@
-/*
- * Loads achievement and leaderboard IDs from the bundled games-ids XML resource at startup,
- * activates the Play Games platform, and then uses Unity's Social API for sign-in, reporting and
- * showing screens. Start fills two ID arrays that SendAchievement and SendLeaderboard later index
- * by stage number, so stage n uses slot n-1. Reports are silently dropped while signed out, and
- * the show methods open a sign-in prompt instead.
- */
 using UnityEngine;
 using System;
 using System.Xml;
@@ -14,13 +7,7 @@ public class GoogleService : MonoSingleton<GoogleService>
     private static Action<bool> authCallback;
     private static Action<bool> reportCallback;
 
-    /// <summary>
-    /// Slot k holds the achievement ID for stage k+1, filled from XML child nodes 1 to 100.
-    /// </summary>
     private string[] AchievementNames = new string[100];
-    /// <summary>
-    /// Slot k holds the leaderboard ID for stage k+1, filled from XML child nodes 101 onward.
-    /// </summary>
     private string[] ScoreNames = new string[100];
 
     void Start()
@@ -47,7 +34,6 @@ public class GoogleService : MonoSingleton<GoogleService>
 
             XmlNodeList nodes = rootNode.ChildNodes;
 
-            // Starting at 1 skips the root's first child node.
             for (int i = 1; i < nodes.Count; ++i)
             {
                 XmlNode node = nodes[i];
@@ -58,8 +44,6 @@ public class GoogleService : MonoSingleton<GoogleService>
                 }
 
                 
-                // For example, node 1 goes to AchievementNames[0], node 100 goes to
-                // AchievementNames[99], and node 101 goes to ScoreNames[0].
                 if(i < 101)
                     AchievementNames[idx1++] = node.InnerXml;
                 else
@@ -76,7 +60,6 @@ public class GoogleService : MonoSingleton<GoogleService>
             SetTest("GoogleService Error 1");
         }
 
-        // The early returns above skip activation, but a root with no children still reaches it.
         GooglePlayGames.PlayGamesPlatform.Activate();
         SetTest("GoogleService Activate");
 
@@ -92,8 +75,6 @@ public class GoogleService : MonoSingleton<GoogleService>
         if (!UnityEngine.Social.localUser.authenticated)
         {
             SetTest("Authenticate start");
-            // The callback runs when the result arrives, and on success the user details become
-            // the debug text.
             UnityEngine.Social.localUser.Authenticate(success =>
             {
                 if (success)
@@ -109,7 +90,6 @@ public class GoogleService : MonoSingleton<GoogleService>
                     SetTest("Authentication failed");
                 }
             });
-            // This is set right after the request starts, not when it finishes.
             SetTest("Authenticate ???");
         }
         else
@@ -120,7 +100,6 @@ public class GoogleService : MonoSingleton<GoogleService>
 
     public void SetTest(string str)
     {
-        // Debug text is written only in test mode and never for an empty string.
         if (!User.Test) return;                
         if (str.Length == 0) return;
 
@@ -140,8 +119,6 @@ public class GoogleService : MonoSingleton<GoogleService>
         if (UnityEngine.Social.localUser.authenticated == false) return;
         if (stageidx - 1 < 0) return;
 
-        // Reporting 100 unlocks the achievement at once, and stage 1 maps to AchievementNames[0].
-        // On success the achievements screen opens.
         Social.ReportProgress(AchievementNames[stageidx - 1], 100.0f, (bool success) => {
             if (success == true) {
                 Social.ShowAchievementsUI();
@@ -162,7 +139,6 @@ public class GoogleService : MonoSingleton<GoogleService>
         if (UnityEngine.Social.localUser.authenticated == false) return;
         if (stageidx - 1 < 0) return;
 
-        // The time becomes the score for that stage, so stage 3 reports to ScoreNames[2].
         Social.ReportScore(time, ScoreNames[stageidx - 1], (bool success) => {
             if (success == true) {
                 

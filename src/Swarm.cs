@@ -1,45 +1,17 @@
-/*
- * Runs the play scene. Awake and Start set up the managers, the stage, the selection line and a
- * random skybox. PlayStart then flies the camera in, and its iTween callback OnDirectFinished
- * unlocks input. Update reads the primary pointer as press, hold and release: a press picks a
- * planet or item, a hold over other planets builds a polyline, and a release sends ships, fires a
- * missile or readies ships. PickObj, TargetObj, LineCount, PlanetIdxForLine and TargetIndicator
- * carry one gesture across frames.
- */
 using UnityEngine;
 
 public class Swarm : MonoBehaviour
 {
-	/// <summary>
-	/// Moved by the fly-in tween and by drag panning, and kept inside the MinX..MaxX and MinZ..MaxZ
-	/// box while panning.
-	/// </summary>
 	[SerializeField] Camera 	CameraWorld = null;
-	/// <summary>
-	/// Used only when exactly seven materials are assigned; any other length leaves the scene's
-	/// skybox unchanged.
-	/// </summary>
 	[SerializeField] Material[]	SkyBoxes = null;
 	
 	LineRenderer 		Line = null;
 	GameObject 			PickObj = null;
 	GameObject 			TargetObj = null;
 	bool 				StartFlag = false;
-	/// <summary>
-	/// Number of vertices in Line. Slot LineCount - 1 of PlanetIdxForLine holds the planet for the
-	/// newest vertex.
-	/// </summary>
 	int 				LineCount = 0;
-	/// <summary>
-	/// Planet index per line vertex, with -1 meaning empty. It has 20 slots, reset on Start and on
-	/// every release.
-	/// </summary>
 	int[] 				PlanetIdxForLine;
 	bool 				Pressed = false;
-	/// <summary>
-	/// Index of the enemy planet that currently ends the line, or -1 when the line ends on one of
-	/// the player's planets.
-	/// </summary>
 	int 				TargetIndicator = -1;
 	
 	Vector3 			PrevPos = Vector3.zero;
@@ -50,8 +22,6 @@ public class Swarm : MonoBehaviour
 
 	void Awake()
 	{	
-		// Keeps one persistent helper object by looking it up by name and creating it from the
-		// prefab only when none exists, so reloading the scene does not stack copies.
 		var ScriptDontDestroy = GameObject.Find("ScriptDontDestroy");
 		
 		if( ScriptDontDestroy == null )
@@ -64,14 +34,11 @@ public class Swarm : MonoBehaviour
 		Application.targetFrameRate = 60;
 		Screen.SetResolution( 720, 1280, true );
 		
-		// Saved user info is loaded only when stageidx is 0.
 		if( User.stageidx == 0 ) 
 		{
 			User.LoadInfo();
 		}
 		
-		// Ship counters are zeroed here, before the managers initialise, so each play starts from
-		// zero.
 		User.ShipCount = 0;
 		User.ShipRemoveCount = 0;
 		User.FlyShipCount = 0;
@@ -82,8 +49,6 @@ public class Swarm : MonoBehaviour
 	
 	void Start() 
 	{	
-		// A negative stageidx skips all setup, so StartFlag stays false and Update ignores input
-		// for the whole scene.
 		if( User.stageidx < 0 )
 		{
 			Debug.Log("User.stageidx Invalid");
@@ -92,8 +57,6 @@ public class Swarm : MonoBehaviour
 		
 		if( User.ADScript != null )
 		{
-			// The interstitial is shown once, and EnableAD is cleared so the next scene does not
-			// show it again unless something sets it back.
 			if( User.EnableAD == true )
 			{
 				User.ADScript.ShowInterstitial();
@@ -115,15 +78,12 @@ public class Swarm : MonoBehaviour
 		{
 			if( SkyBoxes.Length == 7 )
 			{
-				// Random.Range with int bounds excludes the maximum, so this yields 0..6, a valid
-				// index into the seven skyboxes.
 				TestSkyIdx = Random.Range( 0, 7 );
 				RenderSettings.skybox = SkyBoxes[TestSkyIdx];
 			}
 		}
 		
 		PlayStart();
-		// The start time is taken when the fly-in begins, not when it finishes.
 		Singleton<StageMgr>.Inst.starttime = Time.time;
 		
 		MonoSingleton<SoundMgr>.Inst.StopBGMAll();
@@ -137,7 +97,6 @@ public class Swarm : MonoBehaviour
 	
 	void Update() 
 	{
-		// Input stays locked until the fly-in tween calls OnDirectFinished.
 		if( ! StartFlag ) return;
 		if( MonoSingleton<MsgBoxMgr>.Inst.enable ) return;
 		
@@ -154,8 +113,6 @@ public class Swarm : MonoBehaviour
 			{
 				if( PickObj.CompareTag("Planet") )
 				{
-					// The previously picked planet goes back to the normal shader before a new
-					// pick replaces it.
 					PickObj.transform.renderer.material.shader = Shader.Find(MonoSingleton<PlanetMgr>.Inst.ShaderNormal);
 				}
 			}
@@ -171,10 +128,6 @@ public class Swarm : MonoBehaviour
 				{
 					var Planet = PickObj.GetComponent<Planet>();
 					
-					// In TouchPlanet stages a tap only wakes planets: the first tap raises planet
-					// 1 from level 0, the next raises planet 0. Each returns before any selection,
-					// so no line is started. Planet 1 gets at least half its maximum capacity, and
-					// planet 0 anything from zero.
 					if( Singleton<StageMgr>.Inst.type == StageType.TouchPlanet )
 					{
 						var LeftPlanet = MonoSingleton<PlanetMgr>.Inst.GetPlanets()[1];
@@ -198,8 +151,6 @@ public class Swarm : MonoBehaviour
 					
 					PickObj.transform.renderer.material.shader = Shader.Find(MonoSingleton<PlanetMgr>.Inst.ShaderSelect);
 							
-					// The picked planet becomes the first line vertex, and its index is stored in
-					// that vertex's slot.
 					LineUpdate( PickObj.transform.position );
 					PlanetIdxForLine[LineCount - 1] = Planet.index;
 					
@@ -215,8 +166,6 @@ public class Swarm : MonoBehaviour
 				}
 			} 
 			
-			// A press that hits nothing while no pick is held starts a camera pan instead of a
-			// selection.
 			if( PickObj == null )
 			{
 				Pressed = true;
@@ -233,7 +182,6 @@ public class Swarm : MonoBehaviour
 				if( Physics.Raycast(ray, out hit, 100) )
 				{				
 					if( hit.collider.gameObject == null ) return;
-					// Hovering over the picked object itself changes nothing.
 					if( PickObj == hit.collider.gameObject ) return;
 					
 					if( hit.collider.CompareTag("Planet") )
@@ -243,9 +191,6 @@ public class Swarm : MonoBehaviour
 						{
 							MultiPlanetOneTarget( TargetPlanet );
 							
-							// Highlights are rebuilt from scratch each time: all shaders are
-							// reset, then every planet in the line and the enemy target are
-							// selected again.
 							MonoSingleton<PlanetMgr>.Inst.ResetShader();
 							MonoSingleton<ItemMgr>.Inst.ResetShader();
 							
@@ -275,8 +220,6 @@ public class Swarm : MonoBehaviour
 							
 							TargetItem.transform.renderer.material.shader = Shader.Find(MonoSingleton<ItemMgr>.Inst.ShaderSelect);
 							
-							// An item replaces any planet line with a single segment from the pick
-							// to the item.
 							LineCount = 2;
 							Line.SetVertexCount( LineCount );			
 							Line.SetPosition( 0, PickObj.transform.position);
@@ -287,10 +230,6 @@ public class Swarm : MonoBehaviour
 			}
 			else if( Pressed )
 			{
-				// Every component is assigned again below, so the pan uses only those three
-				// assignments. Vertical drag moves x and horizontal drag moves z, scaled by frame
-				// time. For example, a 100-pixel upward drag at 0.016 s moves x by -1.6, and the
-				// result is clamped, so the camera never leaves x 10..35 or z 10..45.
 				Vector3 newpos = PrevPos - Input.mousePosition;
 				newpos.x = (PrevPos.y - Input.mousePosition.y) *  Time.deltaTime;
 				newpos.y = 0.0f;
@@ -306,8 +245,6 @@ public class Swarm : MonoBehaviour
 		}
 		else if( Input.GetMouseButtonUp(0) )
 		{
-			// The release clears all highlights, the line and the index slots before it decides
-			// the action. A new gesture therefore always starts from an empty line.
 			MonoSingleton<ItemMgr>.Inst.ResetShader();
 			MonoSingleton<PlanetMgr>.Inst.ResetShader();
 			TargetIndicator = -1;
@@ -335,9 +272,6 @@ public class Swarm : MonoBehaviour
 						if( PickObj.CompareTag("Planet") )
 						{
 							Planet SrcPlanet = PickObj.GetComponent<Planet>();
-							// Releasing on the player's own planet readies ships there. Releasing
-							// on any other planet sends the ready ships of all the player's
-							// planets to it.
 							if( SrcPlanet.owner == PlanetOwner.My )
 							{
 								SrcPlanet.UpdateReadyShip();
@@ -370,8 +304,6 @@ public class Swarm : MonoBehaviour
 							Planet SrcPlanet = PickObj.GetComponent<Planet>();
 							Planet DstPlanet = TargetObj.GetComponent<Planet>();
 							
-							// Dragging from the player's planet to a planet it does not own fires
-							// a missile while the player has any, and uses one up.
 							if( SrcPlanet.owner == PlanetOwner.My && DstPlanet.owner != PlanetOwner.My )
 							{
 								if( Singleton<StageMgr>.Inst.GetCurPlayerInfo(PlanetOwner.My).missile > 0 )
@@ -389,8 +321,6 @@ public class Swarm : MonoBehaviour
 							}
 							else if( SrcPlanet.owner == PlanetOwner.My && DstPlanet.owner == PlanetOwner.My )
 							{
-								// Between two of the player's planets, only the source planet's
-								// ready ships move.
 								MoveShips(SrcPlanet, DstPlanet);
 								
 								PickObj = null;
@@ -471,8 +401,6 @@ public class Swarm : MonoBehaviour
 		for( var i = 0; i < MonoSingleton<PlanetMgr>.Inst.GetPlanets().Count; i++ )
 		{
 			var Planet = MonoSingleton<PlanetMgr>.Inst.GetPlanets()[i];
-			// Every planet the player owns sends its ready ships, not just the picked one. A
-			// planet with curcapacity 30 and readyship 12 ends at 18 and 0.
 			if( Planet.owner == PlanetOwner.My )
 			{
 				if( TargetObj.CompareTag("Planet") )
@@ -492,7 +420,6 @@ public class Swarm : MonoBehaviour
 			}
 		}
 		
-		// Both ends return to PlanetMgr's normal shader, even when the target is an item.
 		PickObj.transform.renderer.material.shader = Shader.Find(MonoSingleton<PlanetMgr>.Inst.ShaderNormal);
 		TargetObj.transform.renderer.material.shader = Shader.Find(MonoSingleton<PlanetMgr>.Inst.ShaderNormal);
 		PickObj = null;
@@ -501,10 +428,8 @@ public class Swarm : MonoBehaviour
 	
 	void MoveShips( Planet StartP, Planet EndP )
 	{
-		// With no ready ships it returns early and leaves PickObj and TargetObj set.
 		if( StartP.readyship <= 0 ) return;
 		
-		// Ships are aimed at TargetObj's position, which the caller set to EndP's object.
 		MonoSingleton<ShipMgr>.Inst.MoveShips( StartP.readyship, StartP, TargetObj.transform.position, EndP.index );
 		
 		StartP.curcapacity -= StartP.readyship;
@@ -521,12 +446,9 @@ public class Swarm : MonoBehaviour
 	{
 		CameraWorld.transform.localPosition = Vector3.zero;
 		CameraWorld.transform.localEulerAngles = new Vector3(-50f,0,0);
-		// The rotation and the move share a one-second delay and a four-second linear time, so
-		// both end together. The move's completion calls OnDirectFinished.
 		iTween.RotateTo(CameraWorld.gameObject, iTween.Hash("x", 90f, "y", 90f, "delay", 1.0f, "time", 4.0f, "easetype", iTween.EaseType.linear));
 		
 		var CameraEndPos = new Vector3(0f, 50f, 0f);
-		// Certain stage ranges get their own camera end position. All of them keep a height of 50.
 		if( User.curstageidx >= 74 && User.curstageidx <= 80 )
 		{
 			CameraEndPos = new Vector3(26f, 50f, 31f);
@@ -558,8 +480,6 @@ public class Swarm : MonoBehaviour
 	
 	void LineUpdate( Vector3 Pos )
 	{
-		// Adds a vertex at the end of the line. Callers then write the planet index into slot
-		// LineCount - 1.
 		Line.SetVertexCount( ++LineCount );			
 		Line.SetPosition( LineCount - 1, Pos);
 	}
@@ -579,7 +499,6 @@ public class Swarm : MonoBehaviour
 	
 	void MultiPlanetOneTarget( Planet P )
 	{
-		// A planet already in the line is ignored, so each planet appears at most once.
 		for(int i = 0; i < LineCount ; i++)
 		{
 			if( PlanetIdxForLine[i] == P.index ) 
@@ -590,8 +509,6 @@ public class Swarm : MonoBehaviour
 		
 		if( P.owner == PlanetOwner.My )							// MyPlanet
 		{
-			// With no enemy target yet, one of the player's planets is added as a new source
-			// vertex.
 			if( TargetIndicator == -1 )
 			{
 				LineUpdate( P.gameObject.transform.position );
@@ -601,8 +518,6 @@ public class Swarm : MonoBehaviour
 			}
 			else				// 목적지 MyPlanet으로 선을 그리는 경우
 			{
-				// An enemy target always sits at the last vertex, so it is overwritten here and
-				// the line again ends on the player's planet.
 				Line.SetPosition( LineCount - 1, P.transform.position);
 				PlanetIdxForLine[LineCount - 1] = P.index;
 				
@@ -613,14 +528,11 @@ public class Swarm : MonoBehaviour
 		{
 			if( TargetIndicator == -1 )
 			{
-				// The first enemy planet reached becomes the end vertex and the target.
 				LineUpdate( P.gameObject.transform.position );
 				TargetIndicator = P.index;	
 			}
 			else
 			{
-				// Any later enemy planet moves the end vertex, so the line keeps a single enemy
-				// target.
 				TargetIndicator = P.index;
 				if( TargetIndicator == -1 )
 				{
